@@ -700,7 +700,7 @@ namespace AnalyzePhantom
         }
 
         /* MTF %에 해당하는 볼 표시*/
-        private void radioButton_ball6_CheckedChanged(object sender, EventArgs e)
+        private void radioButton_ball6_CheckedChanged(object sender, EventArgs args)
         {
             if (radioButton_ball6.Checked)
             {

@@ -355,7 +355,7 @@ namespace AnalyzePhantom
             debug_pictureBox2.Image = OpenCvSharp.Extensions.BitmapConverter.ToBitmap(phantomForDebug);
         }
 
-        private void debug_radioButton2_CheckedChanged(object sender, EventArgs e)
+        private void debug_radioButton2_CheckedChanged(object sender, EventArgs args)
         {
             if (matrixForAuto == null)
                 return;

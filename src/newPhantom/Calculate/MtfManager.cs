@@ -284,9 +284,9 @@ namespace AnalyzePhantom
                     para[index] = para[index] - min_valuE;
                 }
                 double[] a = para.ToArray();
-                Mat img2 = new Mat(1, 512, OpenCvSharp.MatType.CV_64F, a);
+                Mat img2 = Mat.FromPixelData(1, 512, OpenCvSharp.MatType.CV_64F, a);
                 OpenCvSharp.Cv2.Dft(img2, img2);
-                img2.GetArray(0, 0, para);  // Mat -> Array
+                img2.GetArray(out para);  // Mat -> Array
 
                 double new_max_valuE = double.MinValue;
                 for (index = 0; index < 256; index++)

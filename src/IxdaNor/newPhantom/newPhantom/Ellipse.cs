@@ -11,7 +11,7 @@ namespace AnalyzePhantom
         public int h;
         public int d;
         public int wmd;
-        public OpenCvSharp.Point2f c;
+        public OpenCvSharp.Point c;
         public bool matched;
         public bool mapped;
         public int row = -1;
@@ -28,7 +28,7 @@ namespace AnalyzePhantom
             this.h = h;
             d = x + y;
             wmd = x + (int)(1.1 * y);
-            c = new Point2f(x, y);
+            c = new Point(x, y);
 
             a = w / 2; b = h / 2;
         }
@@ -191,7 +191,7 @@ namespace AnalyzePhantom
                     nx = px; ny = t;
                 }
                 sum++;
-                if (0 <= ny && ny < img.Height() && 0 <= nx && nx < img.Width())
+                if (0 <= ny && ny < img.Height && 0 <= nx && nx < img.Width)
                 {
                     if (img.At<byte>(ny, nx) == 255) c++;
                 }
@@ -215,7 +215,7 @@ namespace AnalyzePhantom
                     nx = px; ny = t;
                 }
                 sum++;
-                if (0 <= ny && ny < img.Height() && 0 <= nx && nx < img.Width())
+                if (0 <= ny && ny < img.Height && 0 <= nx && nx < img.Width)
                 {
                     if (img.At<byte>(ny, nx) == 255) c++;
                 }
