@@ -1,0 +1,62 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using OpenCvSharp;
+using Xunit;
+using static AnalyzePhantom.Tests.FormDriver;
+
+namespace AnalyzePhantom.Tests
+{
+    public class AnalysisTests
+    {
+        // Form3의 "분석 시작"이 넘기는 것과 같이 단일 영상을 분석한 Form1
+        public static Form1 Analysed(out Point[,] centres)
+        {
+            string path = PhantomImage.Save(PhantomImage.Draw(true, null, out centres), "phantom");
+            Form1 form = new Form1();
+            form.Show();
+            Call(form, "analyzePreprocessing", 0, new List<string> { path, "phantom.png", ".png" }, null);
+            return form;
+        }
+
+        private static string[] Items(Form1 form, string listBox)
+        {
+            return Get<ListBox>(form, listBox).Items.Cast<object>().Select(o => o.ToString()).ToArray();
+        }
+
+        [Fact]
+        public void SingleImageAnalysisFillsFocalListsPicturesAndMtfTable()
+        {
+            using (Form1 form = Analysed(out Point[,] centres))
+            {
+                Assert.Equal(new[] { "phantom.png" }, Items(form, "panel_focal_original_listBox"));
+                Assert.Equal(new[] { "result_phantom.png" }, Items(form, "panel_focal_result_listBox"));
+                Assert.Equal(centres[13, 33], form.matrixForAuto[13, 33].c);
+                foreach (string box in new[] { "focal_layer_pictureBox1", "focal_layer_pictureBox2", "pictureBox_mtf1",
+                    "pictureBox_centralray1", "pictureBox_centralray2", "pictureBox_imagegain1", "info_pictureBox1", "info_pictureBox2" })
+                    Assert.NotNull(Get<PictureBox>(form, box).Image);
+                foreach (string ball in new[] { "incisor", "premolar", "molar", "tmj" })
+                    foreach (string mtf in new[] { "50l", "20l", "10l" })
+                        Assert.True(double.Parse(Get<Label>(form, ball + mtf).Text) > 0, ball + mtf);
+            }
+        }
+
+        [Fact]
+        public void MultiSliceAnalysisListsEachSliceWithItsOwnBlueprint()
+        {
+            List<string> File(Mat img, string name) => new List<string> { PhantomImage.Save(img, name), name + ".png", ".png" };
+            var slices = new List<List<string>> {
+                File(PhantomImage.Draw(true, null, out _, 4), "slice1"), File(PhantomImage.Draw(true, null, out _, 18), "slice2") };
+            using (Form1 form = new Form1())
+            {
+                form.Show();
+                Call(form, "analyzePreprocessing", 1, File(PhantomImage.Draw(true, null, out _), "phantomAuto"), slices);
+
+                Assert.Equal(new[] { "slice1.png", "slice2.png", "phantomAuto.png" }, Items(form, "panel_focal_original_listBox"));
+                for (int i = 0; i < 2; i++)
+                    Assert.Same(form.smForAuto.cvm_slice[i].complexBluePrint, form.analyzeResult[i]);
+                Assert.NotEqual(0, Cv2.Norm(form.analyzeResult[0], form.analyzeResult[1], NormTypes.L1));
+            }
+        }
+    }
+}
