@@ -46,7 +46,9 @@ namespace AnalyzePhantom.Tests
                 (int)Math.Round((box.ClientSize.Height - box.Image.Height * ratio) / 2 + (y + 0.5) * ratio));
         }
 
-        // 다음에 뜨는 MessageBox에 answer로 답함 (modal loop 안에서 Timer가 닫음)
+        public static int Answered;
+
+        // 다음에 뜨는 MessageBox에 answer로 답함 (modal loop 안에서 Timer가 닫음, 답한 수는 Answered)
         public static void Answer(DialogResult answer)
         {
             Timer timer = new Timer { Interval = 200 };
@@ -55,6 +57,7 @@ namespace AnalyzePhantom.Tests
                 Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
                 if (box == null) return;
                 timer.Dispose();
+                Answered++;
                 box.DialogResult = answer;
             };
             timer.Start();
