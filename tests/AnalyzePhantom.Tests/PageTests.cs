@@ -48,6 +48,12 @@ namespace AnalyzePhantom.Tests
             return c.R != c.G || c.G != c.B;
         }
 
+        // 볼 테두리의 오른쪽 끝과 위쪽 끝 (row/column을 잇는 선은 둘 중 하나만 지나감)
+        private static bool Ring(PictureBox box, Ellipse e)
+        {
+            return Coloured(box, e.c.X + e.w / 2, e.c.Y) && Coloured(box, e.c.X, e.c.Y - e.h / 2);
+        }
+
         private static int CountBlue(PictureBox box)
         {
             byte[] b = Bytes(box.Image); // 24bpp BGR
@@ -62,11 +68,6 @@ namespace AnalyzePhantom.Tests
         {
             Color c = ((Bitmap)box.Image).GetPixel(e.c.X + e.w / 2, e.c.Y);
             return c.R > 200 && c.G < 60 && c.B < 60;
-        }
-
-        private static T C<T>(Form1 form, string name) where T : Control
-        {
-            return Get<T>(form, name);
         }
 
         private static void Scroll(Form1 form, string trackBar, int value)
@@ -92,8 +93,8 @@ namespace AnalyzePhantom.Tests
                 Cv2.Add(brighter, new Scalar(10, 10, 10), brighter);
                 Call(form, "analyzePreprocessing", 0, new List<string> { PhantomImage.Save(brighter, "phantom2"), "phantom2.png", ".png" }, null);
                 Click(form, "btn_menu1");
-                ListBox originals = C<ListBox>(form, "panel_focal_original_listBox"), results = C<ListBox>(form, "panel_focal_result_listBox");
-                PictureBox original = C<PictureBox>(form, "focal_layer_pictureBox1"), result = C<PictureBox>(form, "focal_layer_pictureBox2");
+                ListBox originals = Get<ListBox>(form, "panel_focal_original_listBox"), results = Get<ListBox>(form, "panel_focal_result_listBox");
+                PictureBox original = Get<PictureBox>(form, "focal_layer_pictureBox1"), result = Get<PictureBox>(form, "focal_layer_pictureBox2");
 
                 results.SelectedIndex = 0;
                 Assert.Equal(0, originals.SelectedIndex);
@@ -104,24 +105,24 @@ namespace AnalyzePhantom.Tests
                 byte[] plain = Bytes(form.original[1].ToBitmap());
                 Assert.Equal(plain, Bytes(original.Image));
 
-                C<CheckBox>(form, "focal_layer_checkBox1").Checked = true;
+                Get<CheckBox>(form, "focal_layer_checkBox1").Checked = true;
                 Assert.NotEqual(plain, Bytes(original.Image));
-                C<CheckBox>(form, "focal_layer_checkBox1").Checked = false;
+                Get<CheckBox>(form, "focal_layer_checkBox1").Checked = false;
                 Assert.Equal(plain, Bytes(original.Image));
 
                 // 비율 범위가 넓을수록 더 많은 볼 (파랑)
-                C<CheckBox>(form, "focal_layer_checkBox2").Checked = true;
+                Get<CheckBox>(form, "focal_layer_checkBox2").Checked = true;
                 Scroll(form, "trackBar1", 2);
                 int narrow = CountBlue(original);
                 Scroll(form, "trackBar1", 60);
-                Assert.Equal("60", C<Label>(form, "focal_layer_valuelabel1").Text);
+                Assert.Equal("60", Get<Label>(form, "focal_layer_valuelabel1").Text);
                 Assert.True(CountBlue(original) > narrow, narrow + " blue pixels at 2%");
 
-                C<CheckBox>(form, "focal_layer_checkBox3").Checked = true;
+                Get<CheckBox>(form, "focal_layer_checkBox3").Checked = true;
                 Scroll(form, "trackBar2", 2);
                 narrow = CountBlue(result);
                 Scroll(form, "trackBar2", 60);
-                Assert.Equal("60", C<Label>(form, "focal_layer_valuelabel2").Text);
+                Assert.Equal("60", Get<Label>(form, "focal_layer_valuelabel2").Text);
                 Assert.True(CountBlue(result) > narrow, narrow + " blue pixels at 2%");
 
                 string originalFile = Jpeg("imageLayer", "phantom2.png_ratio60"), resultFile = Jpeg("imageLayer", "result_phantom2.png_ratio60");
@@ -150,17 +151,17 @@ namespace AnalyzePhantom.Tests
             using (Form1 form = AnalysisTests.Analysed(out CvPoint[,] centres))
             {
                 Click(form, "btn_menu2");
-                PictureBox picture = C<PictureBox>(form, "pictureBox_mtf1");
-                Label value = C<Label>(form, "label_mtf_value");
-                ComboBox select = C<ComboBox>(form, "comboBox_mtf_select");
-                Chart[] charts = { C<Chart>(form, "chart_esf"), C<Chart>(form, "chart_lsf"), C<Chart>(form, "chart_mtf") };
+                PictureBox picture = Get<PictureBox>(form, "pictureBox_mtf1");
+                Label value = Get<Label>(form, "label_mtf_value");
+                ComboBox select = Get<ComboBox>(form, "comboBox_mtf_select");
+                Chart[] charts = { Get<Chart>(form, "chart_esf"), Get<Chart>(form, "chart_lsf"), Get<Chart>(form, "chart_mtf") };
                 string[] series = { "ESF", "LSF", "MTF" };
                 var balls = new[] { ("radioButton_ball2", 11, 22, "premolar"), ("radioButton_ball3", 11, 18, "molar"),
                     ("radioButton_ball4", 11, 3, "tmj"), ("radioButton_ball1", 13, 33, "incisor") };
                 foreach (var (radio, row, col, name) in balls)
                 {
                     for (int i = 0; i < 3; i++) charts[i].Series[series[i]].Points.Clear();
-                    C<RadioButton>(form, radio).Checked = true;
+                    Get<RadioButton>(form, radio).Checked = true;
                     Assert.True(RedAt(picture, form.matrixForAuto[row, col]), radio);
                     for (int i = 0; i < 3; i++) Assert.NotEmpty(charts[i].Series[series[i]].Points);
                     // 결과 페이지의 MTF 표와 같은 값
@@ -168,18 +169,18 @@ namespace AnalyzePhantom.Tests
                     for (int k = 0; k < 3; k++)
                     {
                         select.SelectedIndex = k;
-                        Assert.StartsWith("(4방향): " + C<Label>(form, name + mtf[k] + "l").Text + " ,", value.Text);
+                        Assert.StartsWith("(4방향): " + Get<Label>(form, name + mtf[k] + "l").Text + " ,", value.Text);
                     }
                 }
 
                 string[] types = { "radioButton_esf", "radioButton_lsf", "radioButton_mtf" };
                 for (int t = 0; t < 3; t++)
                 {
-                    C<RadioButton>(form, types[t]).Checked = true;
+                    Get<RadioButton>(form, types[t]).Checked = true;
                     for (int i = 0; i < 3; i++) Assert.Equal(i == t, charts[i].Visible);
                 }
 
-                C<RadioButton>(form, "radioButton_ball5").Checked = true;
+                Get<RadioButton>(form, "radioButton_ball5").Checked = true;
                 Mouse(picture, "OnMouseDown", At(picture, centres[5, 7].X, centres[5, 7].Y));
                 Assert.Equal((5, 7), (form.mtfSelectedBallrow, form.mtfSelectedBallcol));
                 Assert.True(RedAt(picture, form.matrixForAuto[5, 7]));
@@ -189,21 +190,21 @@ namespace AnalyzePhantom.Tests
                 Ellipse[] matched = form.matrixForAuto.Cast<Ellipse>().Where(e => e != null).OrderBy(e => whole[e.row, e.col]).ToArray();
                 Ellipse low = matched[matched.Length / 4], high = matched[matched.Length * 3 / 4];
                 Assert.True(whole[low.row, low.col] < whole[high.row, high.col]);
-                C<RadioButton>(form, "radioButton_ball6").Checked = true;
-                TextBox bound = C<TextBox>(form, "textBox_mtf_value");
+                Get<RadioButton>(form, "radioButton_ball6").Checked = true;
+                TextBox bound = Get<TextBox>(form, "textBox_mtf_value");
                 bound.Text = ((whole[low.row, low.col] + whole[high.row, high.col]) / 2).ToString();
                 Raise(bound, "OnKeyDown", new KeyEventArgs(Keys.Return));
                 Assert.True(RedAt(picture, high));
                 Assert.False(RedAt(picture, low));
 
                 // 드래그한 사각형 부분이 확대 창에
-                C<RadioButton>(form, "radioButton_ball1").Checked = true;
+                Get<RadioButton>(form, "radioButton_ball1").Checked = true;
                 Mouse(picture, "OnMouseDown", At(picture, 1800, 300));
                 Mouse(picture, "OnMouseMove", At(picture, 2100, 500));
                 using (Graphics g = picture.CreateGraphics())
                     Raise(picture, "OnPaint", new PaintEventArgs(g, picture.ClientRectangle)); // 사각형은 Paint에서 정해짐
                 Mouse(picture, "OnMouseUp", At(picture, 2100, 500));
-                Image zoom = C<PictureBox>(form, "pictureBox_mtf2").Image;
+                Image zoom = Get<PictureBox>(form, "pictureBox_mtf2").Image;
                 Assert.NotNull(zoom);
                 Assert.InRange(zoom.Width, 290, 310);
                 Assert.InRange(zoom.Height, 190, 210);
@@ -216,8 +217,8 @@ namespace AnalyzePhantom.Tests
             using (Form1 form = AnalysisTests.Analysed(out _))
             {
                 Click(form, "btn_menu2");
-                TextBox size = C<TextBox>(form, "textBox_pixel_size"), bound = C<TextBox>(form, "textBox_mtf_value");
-                Label value = C<Label>(form, "label_mtf_value");
+                TextBox size = Get<TextBox>(form, "textBox_pixel_size"), bound = Get<TextBox>(form, "textBox_mtf_value");
+                Label value = Get<Label>(form, "label_mtf_value");
                 foreach (var (key, refused) in new[] { ('a', true), ('5', false), ('.', true) })
                 {
                     var press = new KeyPressEventArgs(key);
@@ -234,7 +235,7 @@ namespace AnalyzePhantom.Tests
                 Assert.Equal("0.15", size.Text);
                 Assert.Equal(at015, value.Text);
 
-                C<RadioButton>(form, "radioButton_ball6").Checked = true;
+                Get<RadioButton>(form, "radioButton_ball6").Checked = true;
                 foreach (var (text, after) in new[] { ("2", "1.0"), ("0.5", "0.5"), ("0", "1.0"), ("1.5", "1.5") })
                 {
                     bound.Text = text;
@@ -257,9 +258,9 @@ namespace AnalyzePhantom.Tests
                     ("central_ray_checkBox1", "pictureBox_centralray2"), ("central_ray_checkBox2", "pictureBox_centralray2") };
                 foreach (var (control, box) in controls)
                 {
-                    PictureBox picture = C<PictureBox>(form, box);
+                    PictureBox picture = Get<PictureBox>(form, box);
                     Image before = picture.Image;
-                    ButtonBase b = C<ButtonBase>(form, control);
+                    ButtonBase b = Get<ButtonBase>(form, control);
                     if (b is CheckBox check) check.Checked = !check.Checked;
                     else ((RadioButton)b).Checked = true;
                     Assert.NotSame(before, picture.Image);
@@ -274,11 +275,11 @@ namespace AnalyzePhantom.Tests
             using (Form1 form = AnalysisTests.Analysed(out _))
             {
                 Click(form, "btn_menu4");
-                var points = C<Chart>(form, "chart_velocity1").Series["Series1"].Points;
+                var points = Get<Chart>(form, "chart_velocity1").Series["Series1"].Points;
                 Assert.NotEmpty(points);
                 Assert.All(points, p => Assert.InRange(Math.Abs(p.YValues[0]), 28, 32));
                 Ellipse a = form.matrixForAuto[10, 1], b = form.matrixForAuto[10, 2];
-                Color c = ((Bitmap)C<PictureBox>(form, "pictureBox_imagegain1").Image).GetPixel((a.x + b.x) / 2, (a.y + b.y) / 2);
+                Color c = ((Bitmap)Get<PictureBox>(form, "pictureBox_imagegain1").Image).GetPixel((a.x + b.x) / 2, (a.y + b.y) / 2);
                 Assert.True(c.R > 200 && c.G > 200 && c.B < 60, c.ToString()); // 노란 선
             }
         }
@@ -289,10 +290,10 @@ namespace AnalyzePhantom.Tests
             using (Form1 form = AnalysisTests.Analysed(out _))
             {
                 Click(form, "btn_menu5");
-                Assert.NotEqual(Bytes(form.analyzingObject.ToBitmap()), Bytes(C<PictureBox>(form, "info_pictureBox1").Image));
-                Assert.NotEqual(Bytes(form.phantomOriginal.ToBitmap()), Bytes(C<PictureBox>(form, "info_pictureBox2").Image));
-                Assert.Contains("phantom.png", C<Label>(form, "info_label5").Text);
-                DateTime shown = DateTime.Parse(C<Label>(form, "info_label6").Text.Split(':').Skip(1).Aggregate((x, y) => x + ":" + y));
+                Assert.NotEqual(Bytes(form.analyzingObject.ToBitmap()), Bytes(Get<PictureBox>(form, "info_pictureBox1").Image));
+                Assert.NotEqual(Bytes(form.phantomOriginal.ToBitmap()), Bytes(Get<PictureBox>(form, "info_pictureBox2").Image));
+                Assert.Contains("phantom.png", Get<Label>(form, "info_label5").Text);
+                DateTime shown = DateTime.Parse(Get<Label>(form, "info_label6").Text.Split(':').Skip(1).Aggregate((x, y) => x + ":" + y));
                 Assert.InRange(shown, DateTime.Now.AddMinutes(-1), DateTime.Now);
 
                 form.SetBounds(0, 0, 1000, 700); // 화면(Xvfb) 안에서 찍도록
@@ -315,37 +316,37 @@ namespace AnalyzePhantom.Tests
             {
                 Click(form, "btn_menu5");
                 Click(form, "confirm_btn1");
-                Assert.True(C<Panel>(form, "matching_confirm_panel2").Visible);
-                Assert.False(C<Panel>(form, "matching_confirm_panel1").Visible);
-                Assert.True(C<SplitContainer>(form, "debug_splitContainer1").Visible);
+                Assert.True(Get<Panel>(form, "matching_confirm_panel2").Visible);
+                Assert.False(Get<Panel>(form, "matching_confirm_panel1").Visible);
+                Assert.True(Get<SplitContainer>(form, "debug_splitContainer1").Visible);
 
-                PictureBox original = C<PictureBox>(form, "debug_pictureBox1"), blueprint = C<PictureBox>(form, "debug_pictureBox2");
+                PictureBox original = Get<PictureBox>(form, "debug_pictureBox1"), blueprint = Get<PictureBox>(form, "debug_pictureBox2");
                 foreach (int i in new[] { 2, 3, 4, 5, 6, 1 })
                 {
                     Image before1 = original.Image, before2 = blueprint.Image;
-                    C<RadioButton>(form, "debug_radioButton" + i).Checked = true;
+                    Get<RadioButton>(form, "debug_radioButton" + i).Checked = true;
                     Assert.NotSame(before1, original.Image);
                     Assert.NotSame(before2, blueprint.Image);
                 }
 
-                C<RadioButton>(form, "debug_radioButton6").Checked = true;
+                Get<RadioButton>(form, "debug_radioButton6").Checked = true;
                 Mouse(original, "OnMouseDown", At(original, centres[5, 7].X, centres[5, 7].Y));
                 Assert.Equal((5, 7), (form.debugSelectedBallrow, form.debugSelectedBallcol));
                 Ellipse ball = form.matrixForAuto[5, 7], inRow = form.matrixForAuto[5, 12], inCol = form.matrixForAuto[9, 7];
-                CheckBox[] boxes = { C<CheckBox>(form, "debug_checkBox1"), C<CheckBox>(form, "debug_checkBox2"), C<CheckBox>(form, "debug_checkBox3") };
+                CheckBox[] boxes = { Get<CheckBox>(form, "debug_checkBox1"), Get<CheckBox>(form, "debug_checkBox2"), Get<CheckBox>(form, "debug_checkBox3") };
                 foreach (CheckBox box in boxes) box.Checked = false;
                 foreach (var (box, e) in new[] { (boxes[0], ball), (boxes[1], inRow), (boxes[2], inCol) })
                 {
-                    Assert.False(Coloured(original, e.c.X + e.w / 2, e.c.Y));
+                    Assert.False(Ring(original, e));
                     box.Checked = true;
-                    Assert.True(Coloured(original, e.c.X + e.w / 2, e.c.Y), box.Name);
+                    Assert.True(Ring(original, e), box.Name);
                     box.Checked = false;
                 }
 
                 Click(form, "confirm_btn2");
-                Assert.False(C<Panel>(form, "matching_confirm_panel2").Visible);
-                Assert.True(C<Panel>(form, "matching_confirm_panel1").Visible);
-                Assert.False(C<SplitContainer>(form, "debug_splitContainer1").Visible);
+                Assert.False(Get<Panel>(form, "matching_confirm_panel2").Visible);
+                Assert.True(Get<Panel>(form, "matching_confirm_panel1").Visible);
+                Assert.False(Get<SplitContainer>(form, "debug_splitContainer1").Visible);
             }
         }
     }
