@@ -323,6 +323,8 @@ namespace AnalyzePhantom
                     {
                         if (temp <= minPlusHigh)
                         {
+                            minPlusLow = minPlusHigh;
+                            minPlusLowProbe = minPlusHighProbe;
                             minPlusHigh = temp;
                             minPlusHighProbe = i;
                         }
@@ -336,6 +338,8 @@ namespace AnalyzePhantom
                     {
                         if (temp >= minMinusHigh)
                         {
+                            minMinusLow = minMinusHigh;
+                            minMinusLowProbe = minMinusHighProbe;
                             minMinusHigh = temp;
                             minMinusHighProbe = i;
                         }
@@ -413,16 +417,16 @@ namespace AnalyzePhantom
 
             Point o = new Point();
             Point c = new Point();
-            double R = (double)(eMatrix[top_row, top].x - eMatrix[BbIndex[minMinusHighProbe], minMinusHighProbe].x) / (double)(eMatrix[BbIndex[minPlusLowProbe], minPlusLowProbe].x - eMatrix[BbIndex[minMinusHighProbe], minMinusHighProbe].x);
+            double R = (double)(eMatrix[top_row, top].x - eMatrix[BbIndex[minMinusHighProbe], minMinusHighProbe].x) / (double)(eMatrix[BbIndex[minPlusHighProbe], minPlusHighProbe].x - eMatrix[BbIndex[minMinusHighProbe], minMinusHighProbe].x);
             if (type == 0)
             {
-                o = new Point(eMatrix[BbIndex[minPlusLowProbe], minPlusLowProbe].c.X, eMatrix[BbIndex[minPlusLowProbe], minPlusLowProbe].c.Y);
+                o = new Point(eMatrix[BbIndex[minPlusHighProbe], minPlusHighProbe].c.X, eMatrix[BbIndex[minPlusHighProbe], minPlusHighProbe].c.Y);
                 c = new Point(eMatrix[BbIndex[minMinusHighProbe], minMinusHighProbe].c.X, eMatrix[BbIndex[minMinusHighProbe], minMinusHighProbe].c.Y);
 
             }
             else if (type == 1)
             {
-                o = new Point(Matrix[BbIndex[minPlusLowProbe], minPlusLowProbe].MyPosition.X, Matrix[BbIndex[minPlusLowProbe], minPlusLowProbe].MyPosition.Y);
+                o = new Point(Matrix[BbIndex[minPlusHighProbe], minPlusHighProbe].MyPosition.X, Matrix[BbIndex[minPlusHighProbe], minPlusHighProbe].MyPosition.Y);
                 c = new Point(Matrix[BbIndex[minMinusHighProbe], minMinusHighProbe].MyPosition.X, Matrix[BbIndex[minMinusHighProbe], minMinusHighProbe].MyPosition.Y);
             }
             p.X = c.X + (int)(R * (o.X - c.X));

@@ -23,7 +23,7 @@ namespace AnalyzePhantom.Tests
                 for (int j = 0; j < 38; j++)
                 {
                     if (VerticalLine.VERTICAL_MAX_BALL[j] <= i) continue;
-                    int x = right ? Width - 50 - 30 * j : 50 + 30 * j;
+                    int x = (right ? Width - 50 - 30 * j : 50 + 30 * j) + 3 * i / 10; // 실제 영상처럼 column이 아래로 갈수록 오른쪽으로 기욺
                     int y = 100 + 40 * i + x / 50 + (j - 19) * (j - 19) / 40; // 약간 기울고 휜 row
                     centres[i, j] = new Point(x, y);
                     if (leaveOut != null && leaveOut.Contains((i, j))) continue;
