@@ -270,6 +270,26 @@ namespace AnalyzePhantom.Tests
         }
 
         [Fact]
+        public void SecondAnalysisRedrawsMatchingCheckAndCentralRayBlueprint()
+        {
+            using (Form1 form = AnalysisTests.Analysed(out _))
+            {
+                PictureBox debug = Get<PictureBox>(form, "debug_pictureBox1");
+                byte[] first = Bytes(debug.Image);
+                // 새로운 영상분석 → Multi Slice영상 처럼 (decideAnalyzeType)
+                Call(form, "resetAnalyzeCount");
+                Call(form, "resetPictureBox");
+                List<string> File(Mat img, string name) => new List<string> { PhantomImage.Save(img, name), name + ".png", ".png" };
+                Call(form, "analyzePreprocessing", 1, File(PhantomImage.Draw(false, null, out _), "leftAuto"),
+                    new List<List<string>> { File(PhantomImage.Draw(false, null, out _, 4), "leftSlice") });
+
+                Assert.NotEqual(first, Bytes(debug.Image));
+                Assert.True(RedAt(debug, form.matrixForAuto[5, 7]) && RedAt(debug, form.matrixForAuto[13, 33]));
+                Assert.NotNull(Get<PictureBox>(form, "pictureBox_centralray2").Image);
+            }
+        }
+
+        [Fact]
         public void ImageGainPageShowsRow10VelocityAndPicture()
         {
             using (Form1 form = AnalysisTests.Analysed(out _))

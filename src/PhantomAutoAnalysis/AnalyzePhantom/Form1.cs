@@ -65,6 +65,7 @@ namespace AnalyzePhantom
             drawTubeVelocity(eMatrix);
             // debug
             seeMatching(eMatrix);
+            debug_radioButton1.Checked = false;
             debug_radioButton1.Checked = true;
             phantomOriginal.Clone();
             // result
@@ -121,6 +122,7 @@ namespace AnalyzePhantom
             mm.findTbBb(eMatrix);
 
             // 중심선 그리기
+            central_ray_radioButton1.Checked = false;
             central_ray_radioButton1.Checked = true;
             //중심선diplay체크박스활성화
             check_central_ray_original_checkBox();
@@ -128,6 +130,7 @@ namespace AnalyzePhantom
             drawTubeVelocity(eMatrix);
             // debug
             seeMatching(eMatrix);
+            debug_radioButton1.Checked = false;
             debug_radioButton1.Checked = true;
             phantomOriginal.Clone();
             // result
