@@ -12,10 +12,10 @@ namespace AnalyzePhantom.Tests
         // Form3의 "분석 시작"이 넘기는 것과 같이 단일 영상을 분석한 Form1
         public static Form1 Analysed(out Point[,] centres)
         {
-            string path = PhantomImage.Save(PhantomImage.Draw(true, null, out centres), "phantom");
+            List<string> selection = PhantomImage.SaveAsSelection(PhantomImage.Draw(true, null, out centres), "phantom");
             Form1 form = new Form1();
             form.Show();
-            Call(form, "analyzePreprocessing", 0, new List<string> { path, "phantom.png", ".png" }, null);
+            Call(form, "analyzePreprocessing", 0, selection, null);
             return form;
         }
 
@@ -44,13 +44,12 @@ namespace AnalyzePhantom.Tests
         [Fact]
         public void MultiSliceAnalysisListsEachSliceWithItsOwnBlueprint()
         {
-            List<string> File(Mat img, string name) => new List<string> { PhantomImage.Save(img, name), name + ".png", ".png" };
             var slices = new List<List<string>> {
-                File(PhantomImage.Draw(true, null, out _, 4), "slice1"), File(PhantomImage.Draw(true, null, out _, 18), "slice2") };
+                PhantomImage.SaveAsSelection(PhantomImage.Draw(true, null, out _, 4), "slice1"), PhantomImage.SaveAsSelection(PhantomImage.Draw(true, null, out _, 18), "slice2") };
             using (Form1 form = new Form1())
             {
                 form.Show();
-                Call(form, "analyzePreprocessing", 1, File(PhantomImage.Draw(true, null, out _), "phantomAuto"), slices);
+                Call(form, "analyzePreprocessing", 1, PhantomImage.SaveAsSelection(PhantomImage.Draw(true, null, out _), "phantomAuto"), slices);
 
                 Assert.Equal(new[] { "slice1.png", "slice2.png", "phantomAuto.png" }, Items(form, "panel_focal_original_listBox"));
                 for (int i = 0; i < 2; i++)

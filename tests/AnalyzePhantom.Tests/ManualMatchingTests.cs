@@ -50,8 +50,7 @@ namespace AnalyzePhantom.Tests
         [Fact]
         public void StartFindsAndShowsTheBallsOfItsImage()
         {
-            string path = PhantomImage.Save(PhantomImage.Draw(false, null, out Point[,] centres), "phantomLeft");
-            using (Form4 f4 = new Form4 { P = new List<string> { path, "phantomLeft.png", ".png" } })
+            using (Form4 f4 = new Form4 { P = PhantomImage.SaveAsSelection(PhantomImage.Draw(false, null, out Point[,] centres), "phantomLeft") })
             {
                 f4.Show();
                 f4.start();

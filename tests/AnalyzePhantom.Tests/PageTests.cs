@@ -91,7 +91,7 @@ namespace AnalyzePhantom.Tests
             {
                 Mat brighter = PhantomImage.Draw(true, null, out _);
                 Cv2.Add(brighter, new Scalar(10, 10, 10), brighter);
-                Call(form, "analyzePreprocessing", 0, new List<string> { PhantomImage.Save(brighter, "phantom2"), "phantom2.png", ".png" }, null);
+                Call(form, "analyzePreprocessing", 0, PhantomImage.SaveAsSelection(brighter, "phantom2"), null);
                 Click(form, "btn_menu1");
                 ListBox originals = Get<ListBox>(form, "panel_focal_original_listBox"), results = Get<ListBox>(form, "panel_focal_result_listBox");
                 PictureBox original = Get<PictureBox>(form, "focal_layer_pictureBox1"), result = Get<PictureBox>(form, "focal_layer_pictureBox2");
@@ -279,9 +279,8 @@ namespace AnalyzePhantom.Tests
                 // 새로운 영상분석 → Multi Slice영상 처럼 (decideAnalyzeType)
                 Call(form, "resetAnalyzeCount");
                 Call(form, "resetPictureBox");
-                List<string> File(Mat img, string name) => new List<string> { PhantomImage.Save(img, name), name + ".png", ".png" };
-                Call(form, "analyzePreprocessing", 1, File(PhantomImage.Draw(false, null, out _), "leftAuto"),
-                    new List<List<string>> { File(PhantomImage.Draw(false, null, out _, 4), "leftSlice") });
+                Call(form, "analyzePreprocessing", 1, PhantomImage.SaveAsSelection(PhantomImage.Draw(false, null, out _), "leftAuto"),
+                    new List<List<string>> { PhantomImage.SaveAsSelection(PhantomImage.Draw(false, null, out _, 4), "leftSlice") });
 
                 Assert.NotEqual(first, Bytes(debug.Image));
                 Assert.True(RedAt(debug, form.matrixForAuto[5, 7]) && RedAt(debug, form.matrixForAuto[13, 33]));

@@ -42,5 +42,11 @@ namespace AnalyzePhantom.Tests
             Cv2.ImWrite(path, img);
             return path;
         }
+
+        // Form3의 "분석 시작"이 analyzePreprocessing에 넘기는 것: 전체 경로, 파일 이름, 확장자
+        public static List<string> SaveAsSelection(Mat img, string name)
+        {
+            return new List<string> { Save(img, name), name + ".png", ".png" };
+        }
     }
 }
