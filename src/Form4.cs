@@ -340,7 +340,7 @@ namespace AnalyzePhantom
                         pictureBox2.Image = BitmapConverter.ToBitmap(modify);
                         break;
                     default: //list
-                        selectIndex = 0;
+                        selectIndex = -1;
                         for (int i = 0; i < current_blueprint_balls.Count; i++)
                         {
                             if (current_blueprint_balls[i] == selectCircle)
@@ -350,7 +350,7 @@ namespace AnalyzePhantom
                             }
                             Cv2.Circle(modify, current_blueprint_balls[i].MyPosition.X, current_blueprint_balls[i].MyPosition.Y, object_radius, Scalar.Red, 3);
                         }
-                        if (current_blueprint_balls.Count != 0)
+                        if (selectIndex != -1)
                             current_blueprint_balls.RemoveAt(selectIndex);
                         pictureBox2.Image = BitmapConverter.ToBitmap(modify);
                         break;
@@ -513,6 +513,11 @@ namespace AnalyzePhantom
                 case 1:
                     if (type2 != 1)
                     {
+                        if (current_single == null || current_blueprint_balls.Count == 0)
+                        {
+                            MessageBox.Show("매칭할 볼을 선택해주십시오.");
+                            break;
+                        }
                         current_blueprint_balls = current_blueprint_balls.Distinct().ToList();
                         sort_multiball();
                         if (current_blueprint_balls.Count > 1)
@@ -1210,10 +1215,9 @@ namespace AnalyzePhantom
         {
             Point p1 = uiManager.translate_Position(this.pictureBox1, this.Pt1[MovingSegment]);
             Point p2 = uiManager.translate_Position(this.pictureBox1, this.Pt2[MovingSegment]);
-            List<Ellipse> ret = new List<Ellipse>();
-            ret.Add(find_nearest_ellipse(p1));
-            ret.Add(find_nearest_ellipse(p2));
-            this.line_balls[this.MovingSegment] = ret;
+            FindIntermediateBalls(p1, p2); //끝점 사이의 볼까지 다시 찾아 이 선분의 볼로 바꿈
+            this.line_balls[this.MovingSegment] = this.line_balls[this.line_balls.Count - 1];
+            this.line_balls.RemoveAt(this.line_balls.Count - 1);
             find_nearby_original_line();
         }
 

@@ -773,9 +773,10 @@ namespace AnalyzePhantom
             switch (checkMTFState(eMatrix))
             {
                 case 0:
-                    mtfm.analyzeMTF(ref mtfpic, eMatrix, focalLine);
+                    Mat linepic = mtfpic.Clone(); // 선은 보여줄 사진에만 그림, mtfpic은 다음 분석에 그대로 씀
+                    mtfm.analyzeMTF(ref linepic, eMatrix, focalLine);
                     drawMTFChart();
-                    pictureBox_mtf1.Image = BitmapConverter.ToBitmap(mtfpic);
+                    pictureBox_mtf1.Image = BitmapConverter.ToBitmap(linepic);
                    
                     break;
                 case 1:

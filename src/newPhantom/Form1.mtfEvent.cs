@@ -272,9 +272,8 @@ namespace AnalyzePhantom
                 return;
             if (e.KeyCode == Keys.Return)
             {
-                if (Convert.ToDouble(textBox_pixel_size.Text) == mtfm.getPixelSize())
+                if (double.TryParse(textBox_pixel_size.Text, out double pixelSize) && pixelSize == mtfm.getPixelSize()) //빈 칸은 0 -> 기본값
                     return;
-                double pixelSize = Convert.ToDouble(textBox_pixel_size.Text);
                 if (pixelSize <= 0 || pixelSize > 2)
                 {
                     mtfm.setPixelSize(0.15);
@@ -345,9 +344,8 @@ namespace AnalyzePhantom
                 return;
             if (e.KeyCode == Keys.Return)
             {
-                if (Convert.ToDouble(textBox_mtf_value.Text) == mtfm.getMTFlb())
+                if (double.TryParse(textBox_mtf_value.Text, out double pixelSize) && pixelSize == mtfm.getMTFlb()) //빈 칸은 0 -> 기본값
                     return;
-                double pixelSize = Convert.ToDouble(textBox_mtf_value.Text);
                 if (pixelSize <= 0 || pixelSize > 1.5)
                 {
                     mtfm.setMTFlb(1.0);

@@ -45,6 +45,11 @@ namespace AnalyzePhantom.Tests
 
             AssertMatched(sm.eMatrix, centres, LeaveOut);
             Assert.True(Differs(sm.cvm_auto.complexBluePrint, new Mat("recomplexBP80.png", ImreadModes.AnyColor)));
+
+            // row 끝 볼 안에 있는 검출은 그 row에서 빠짐
+            Point last = centres[5, right ? 0 : 37];
+            sm.cvm_auto.em.circles.Add(new Ellipse(last.X + 2, last.Y, 4, 4));
+            AssertMatched(sm.cvm_auto.em.MatchBall(38, right), centres, LeaveOut);
         }
 
         [Fact]

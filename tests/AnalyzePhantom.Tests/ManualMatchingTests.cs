@@ -48,6 +48,48 @@ namespace AnalyzePhantom.Tests
         }
 
         [Fact]
+        public void ListAndLineModesKeepTheBallsThatWerePicked()
+        {
+            using (Form4 f4 = new Form4 { P = PhantomImage.SaveAsSelection(PhantomImage.Draw(true, null, out Point[,] centres), "phantomLines") })
+            {
+                f4.Show();
+                f4.start();
+                PictureBox original = Get<PictureBox>(f4, "pictureBox1"), blueprint = Get<PictureBox>(f4, "pictureBox2");
+                Ellipse[,] matrix = f4.smResult.eMatrix;
+                Ellipse ball = matrix[11, 18];
+
+                // 행 모드: 원본볼 없이, 또는 원본볼만 고르고 저장하면 안내만 하고 매칭은 그대로
+                Get<RadioButton>(f4, "radioButton_rowCircle").Checked = true;
+                int answered = Answered;
+                Answer(DialogResult.OK);
+                Click(f4, "button_save");
+                ClickBall(original, centres[11, 18]);
+                Answer(DialogResult.OK);
+                Click(f4, "button_save");
+                Assert.Equal(answered + 2, Answered);
+                Assert.Same(ball, matrix[11, 18]);
+
+                // 임의 다중 모드: 고르지 않은 도면볼을 오른쪽 클릭해도 고른 볼은 그대로
+                Get<RadioButton>(f4, "radioButton_multiCircle").Checked = true;
+                var picked = new[] { f4.mm.Matrix[12, 20], f4.mm.Matrix[12, 21] };
+                foreach (var c in picked) ClickBall(blueprint, c.MyPosition);
+                ClickBall(blueprint, f4.mm.Matrix[14, 25].MyPosition, MouseButtons.Right);
+                Assert.Equal(picked, Get<List<CirclePosition>>(f4, "current_blueprint_balls"));
+
+                // 자유선: 끝점을 옮기면 새 끝점 사이의 볼 모두
+                Get<RadioButton>(f4, "radioButton_freeline").Checked = true;
+                Mouse(original, "OnMouseDown", At(original, centres[5, 2].X, centres[5, 2].Y));
+                Mouse(original, "OnMouseMove", At(original, centres[5, 6].X, centres[5, 6].Y));
+                Mouse(original, "OnMouseUp", At(original, centres[5, 6].X, centres[5, 6].Y));
+                Mouse(original, "OnMouseDown", At(original, centres[5, 6].X, centres[5, 6].Y));
+                Mouse(original, "OnMouseMove", At(original, centres[5, 9].X, centres[5, 9].Y));
+                Mouse(original, "OnMouseUp", At(original, centres[5, 9].X, centres[5, 9].Y));
+                Assert.Equal(Enumerable.Range(2, 8).Select(j => matrix[5, j]).OrderBy(e => e.x),
+                    Get<List<List<Ellipse>>>(f4, "line_balls").Single().OrderBy(e => e.x));
+            }
+        }
+
+        [Fact]
         public void StartFindsAndShowsTheBallsOfItsImage()
         {
             using (Form4 f4 = new Form4 { P = PhantomImage.SaveAsSelection(PhantomImage.Draw(false, null, out Point[,] centres), "phantomLeft") })

@@ -230,17 +230,42 @@ namespace AnalyzePhantom.Tests
                 size.Text = "0.3";
                 Raise(size, "OnKeyDown", new KeyEventArgs(Keys.Return));
                 Assert.NotEqual(at015, value.Text);
-                size.Text = "3";
-                Raise(size, "OnKeyDown", new KeyEventArgs(Keys.Return));
-                Assert.Equal("0.15", size.Text);
-                Assert.Equal(at015, value.Text);
+                foreach (string text in new[] { "3", "" })
+                {
+                    size.Text = text;
+                    Raise(size, "OnKeyDown", new KeyEventArgs(Keys.Return));
+                    Assert.Equal("0.15", size.Text);
+                    Assert.Equal(at015, value.Text);
+                }
 
                 Get<RadioButton>(form, "radioButton_ball6").Checked = true;
-                foreach (var (text, after) in new[] { ("2", "1.0"), ("0.5", "0.5"), ("0", "1.0"), ("1.5", "1.5") })
+                foreach (var (text, after) in new[] { ("2", "1.0"), ("0.5", "0.5"), ("0", "1.0"), ("1.5", "1.5"), ("", "1.0") })
                 {
                     bound.Text = text;
                     Raise(bound, "OnKeyDown", new KeyEventArgs(Keys.Return));
                     Assert.Equal(after, bound.Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void WithoutTheFourMtfBallsTheSharpestFocalBallIsMeasuredOnTheImageNotOnItsDrawnLine()
+        {
+            var leaveOut = new HashSet<(int row, int col)> { (13, 33), (11, 22), (11, 18), (11, 3) };
+            using (Form1 form = new Form1())
+            {
+                form.Show();
+                Call(form, "analyzePreprocessing", 0, PhantomImage.SaveAsSelection(PhantomImage.Draw(true, leaveOut, out _), "noMtfBalls"), null);
+                object mtfm = Get<object>(form, "mtfm");
+                Mat gray = Get<Mat>(form, "analyzingObject").CvtColor(ColorConversionCodes.BGR2GRAY);
+                TextBox size = Get<TextBox>(form, "textBox_pixel_size");
+                foreach (string text in new[] { "0.15", "0.3" }) // 분석할 때, 픽셀 크기를 바꿔 다시 분석할 때
+                {
+                    size.Text = text;
+                    Raise(size, "OnKeyDown", new KeyEventArgs(Keys.Return));
+                    List<double> esf = (List<double>)Call(mtfm, "getESF");
+                    Assert.Contains(form.focalLine, air => esf.SequenceEqual((List<double>)Call(mtfm, "calculateESF", gray,
+                        new Point2f(air[1].x, air[1].y), new Point2f(air[1].x + air[1].w, air[1].y - air[1].h))));
                 }
             }
         }

@@ -285,7 +285,9 @@ namespace AnalyzePhantom
                 }
                 double[] a = para.ToArray();
                 Mat img2 = Mat.FromPixelData(1, 512, OpenCvSharp.MatType.CV_64F, a);
-                OpenCvSharp.Cv2.Dft(img2, img2);
+                OpenCvSharp.Cv2.Dft(img2, img2, OpenCvSharp.DftFlags.ComplexOutput);
+                Mat[] reIm = img2.Split();
+                OpenCvSharp.Cv2.Magnitude(reIm[0], reIm[1], img2); // 실수/허수 -> 크기
                 img2.GetArray(out para);  // Mat -> Array
 
                 double new_max_valuE = double.MinValue;
@@ -624,9 +626,9 @@ namespace AnalyzePhantom
                     last_array = air;
                 }
             }
-            OpenCvSharp.Cv2.Line(img, (Point)tp_center, (Point)tp_rad, Scalar.Red, 2);
-
             analyzeMTFball(ref img, today_s);
+
+            OpenCvSharp.Cv2.Line(img, (Point)tp_center, (Point)tp_rad, Scalar.Red, 2);
         }
 
 

@@ -195,6 +195,7 @@ namespace AnalyzePhantom
                     if(ll[i][j-1].IsIn((OpenCvSharp.Point)ll[i][j].c))
                     {
                         ll[i].RemoveAt(j);
+                        continue;
                     }
                     ll[i][j].row = i;
                 }

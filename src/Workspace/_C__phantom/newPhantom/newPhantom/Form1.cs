@@ -10,7 +10,7 @@ namespace AnalyzePhantom
         {
             if (m.Msg == 0x84)
             {
-                Point mousePoint = new Point(m.LParam.ToInt32());
+                Point mousePoint = new Point((int)m.LParam.ToInt64());
                 mousePoint = PointToClient(mousePoint);
                 if (mousePoint.Y < cCaption)
                 {
