@@ -97,7 +97,7 @@ namespace AnalyzePhantom
             mm.setMat(r2); //phantom
 
             Size s = r1.Size();
-            Rect rect = new Rect((int)s.Width % 10, 0, s.Width - s.Width % 10, s.Height);
+            Rect rect = new Rect(s.Width % 10, 0, s.Width - s.Width % 10, s.Height);
             r1 = new Mat(r1, rect);
 
 
@@ -1192,7 +1192,7 @@ namespace AnalyzePhantom
             }
             else //대각선
             {
-                double a = (double)(p2.Y - p1.Y) / (double)(p2.X - p1.X);
+                double a = (p2.Y - p1.Y) / (double)(p2.X - p1.X);
                 int dist = (int)Math.Sqrt((p1.X - p2.X) * (p1.X - p2.X) + (p1.Y - p2.Y) * (p1.Y - p2.Y));
                 int interval = 5; //n px 마다 중간 점 찾기
                 int sgn = 1;

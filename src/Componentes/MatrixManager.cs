@@ -192,13 +192,13 @@ namespace AnalyzePhantom
             {
                 if (TbIndex[i] != -1) {
                     Ellipse e = eMatrix[TbIndex[i], i]; 
-                    Cv2.Ellipse(orig, (Point)e.c, new OpenCvSharp.Size(e.w * 0.5, e.h * 0.5), 0, 0, 360, Scalar.Black, 5);
+                    Cv2.Ellipse(orig, e.c, new OpenCvSharp.Size(e.w * 0.5, e.h * 0.5), 0, 0, 360, Scalar.Black, 5);
                 }       
             }
             foreach(var e in extraTop)
             {
                 Ellipse el = eMatrix[e[0], e[1]];
-                Cv2.Ellipse(orig, (Point)el.c, new OpenCvSharp.Size(el.w * 0.5, el.h * 0.5), 0, 0, 360, Scalar.Black, 5);
+                Cv2.Ellipse(orig, el.c, new OpenCvSharp.Size(el.w * 0.5, el.h * 0.5), 0, 0, 360, Scalar.Black, 5);
             }
             
             return orig;
@@ -210,7 +210,7 @@ namespace AnalyzePhantom
             {
                 if (BbIndex[i] != -1) {
                     Ellipse e = eMatrix[BbIndex[i], i];
-                    Cv2.Ellipse(orig, (Point)e.c, new OpenCvSharp.Size(e.w * 0.5, e.h * 0.5), 0, 0, 360, Scalar.Blue, 5);
+                    Cv2.Ellipse(orig, e.c, new OpenCvSharp.Size(e.w * 0.5, e.h * 0.5), 0, 0, 360, Scalar.Blue, 5);
                 }
             }
             return orig;
@@ -377,7 +377,7 @@ namespace AnalyzePhantom
             {
                 a = new Point();
                 b = new Point();
-                r = (double)(eMatrix[top_row, top].x - eMatrix[BbIndex[minMinusHighProbe], minMinusHighProbe].x) / (double)(eMatrix[BbIndex[minMinusHighProbe], minMinusHighProbe].x - eMatrix[BbIndex[minMinusLowProbe], minMinusLowProbe].x);
+                r = (eMatrix[top_row, top].x - eMatrix[BbIndex[minMinusHighProbe], minMinusHighProbe].x) / (double)(eMatrix[BbIndex[minMinusHighProbe], minMinusHighProbe].x - eMatrix[BbIndex[minMinusLowProbe], minMinusLowProbe].x);
                 if (type == 0)
                 {
                     a = new Point(eMatrix[BbIndex[minMinusLowProbe], minMinusLowProbe].c.X, eMatrix[BbIndex[minMinusLowProbe], minMinusLowProbe].c.Y);
@@ -399,7 +399,7 @@ namespace AnalyzePhantom
             {
                 a = new Point();
                 b = new Point();
-                r = (double)(eMatrix[BbIndex[minPlusLowProbe], minPlusLowProbe].x - eMatrix[top_row, top].x) / (double)(eMatrix[BbIndex[minPlusHighProbe], minPlusHighProbe].x - eMatrix[BbIndex[minPlusLowProbe], minPlusLowProbe].x);
+                r = (eMatrix[BbIndex[minPlusLowProbe], minPlusLowProbe].x - eMatrix[top_row, top].x) / (double)(eMatrix[BbIndex[minPlusHighProbe], minPlusHighProbe].x - eMatrix[BbIndex[minPlusLowProbe], minPlusLowProbe].x);
                 if (type == 0)
                 {
                     a = new Point(eMatrix[BbIndex[minPlusHighProbe], minPlusHighProbe].c.X, eMatrix[BbIndex[minPlusHighProbe], minPlusHighProbe].c.Y);
@@ -417,7 +417,7 @@ namespace AnalyzePhantom
 
             Point o = new Point();
             Point c = new Point();
-            double R = (double)(eMatrix[top_row, top].x - eMatrix[BbIndex[minMinusHighProbe], minMinusHighProbe].x) / (double)(eMatrix[BbIndex[minPlusHighProbe], minPlusHighProbe].x - eMatrix[BbIndex[minMinusHighProbe], minMinusHighProbe].x);
+            double R = (eMatrix[top_row, top].x - eMatrix[BbIndex[minMinusHighProbe], minMinusHighProbe].x) / (double)(eMatrix[BbIndex[minPlusHighProbe], minPlusHighProbe].x - eMatrix[BbIndex[minMinusHighProbe], minMinusHighProbe].x);
             if (type == 0)
             {
                 o = new Point(eMatrix[BbIndex[minPlusHighProbe], minPlusHighProbe].c.X, eMatrix[BbIndex[minPlusHighProbe], minPlusHighProbe].c.Y);
@@ -490,7 +490,7 @@ namespace AnalyzePhantom
                     Point start = new Point(Matrix[TbIndex[i], i].MyPosition.X, Matrix[TbIndex[i], i].MyPosition.Y);
                     Point goal = findBottomPositionOnOriginal(TbIndex[i], i, eMatrix, 1);
                     Point end = new Point();
-                    slope = (double)(start.Y - goal.Y) / (double)(start.X - goal.X);
+                    slope = (start.Y - goal.Y) / (double)(start.X - goal.X);
                     intercept = start.Y - slope * start.X;
                     
 
@@ -542,7 +542,7 @@ namespace AnalyzePhantom
                     Point start = new Point(Matrix[extraTop[i][0], extraTop[i][1]].MyPosition.X, Matrix[extraTop[i][0], extraTop[i][1]].MyPosition.Y);
                     Point goal = findBottomPositionOnOriginal(extraTop[i][0], extraTop[i][1], eMatrix, 1);
                     Point end = new Point();
-                    slope = (double)(start.Y - goal.Y) / (double)(start.X - goal.X);
+                    slope = (start.Y - goal.Y) / (double)(start.X - goal.X);
                     intercept = start.Y - slope * start.X;
 
 

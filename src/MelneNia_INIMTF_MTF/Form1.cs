@@ -559,7 +559,7 @@ namespace AnalyzePhantom
                         double ratio = (double)me.w / me.h;
                      if (ratio > 1-ratioRange && ratio < 1+ratioRange)
                         {
-                            Cv2.Circle(blueprintDraw, (int)mm.Matrix[i, j].MyPosition.X, (int)mm.Matrix[i, j].MyPosition.Y, 3, Scalar.Blue, 2, LineTypes.Link8, 0);
+                            Cv2.Circle(blueprintDraw, mm.Matrix[i, j].MyPosition.X, mm.Matrix[i, j].MyPosition.Y, 3, Scalar.Blue, 2, LineTypes.Link8, 0);
                         }
                     }
                 }

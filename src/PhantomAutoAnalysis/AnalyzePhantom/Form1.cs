@@ -182,7 +182,7 @@ namespace AnalyzePhantom
                     Ellipse selTarget = matrixForAuto[i, j];
                     if (selTarget != null)
                     {
-                        double aspect = (double)selTarget.w / (double)selTarget.h;
+                        double aspect = selTarget.w / (double)selTarget.h;
                         if (aspect > 1 - tolerance && aspect < 1 + tolerance)
                             Cv2.Ellipse(tmp, selTarget.c, new OpenCvSharp.Size(selTarget.w * 0.5, selTarget.h * 0.5), 0, 0, 360, Scalar.Blue, 3);
 
@@ -578,8 +578,8 @@ namespace AnalyzePhantom
                 {
                     if (matrixForAuto[i, j] != null)
                     {
-                        double dist = Math.Sqrt((double)((p.X - matrixForAuto[i, j].c.X) * (p.X - matrixForAuto[i, j].c.X) +
-                                              (p.Y - matrixForAuto[i, j].c.Y) * (p.Y - matrixForAuto[i, j].c.Y)));
+                        double dist = Math.Sqrt((p.X - matrixForAuto[i, j].c.X) * (p.X - matrixForAuto[i, j].c.X) +
+                                              (p.Y - matrixForAuto[i, j].c.Y) * (p.Y - matrixForAuto[i, j].c.Y));
                         if (dist < shortDistance)
                         {
                             shortDistance = dist;

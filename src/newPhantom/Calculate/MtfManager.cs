@@ -358,8 +358,8 @@ namespace AnalyzePhantom
             mv20_LD = new List<double>();
             mv10_LD = new List<double>();
 
-            Point2f tp_center = new Point2f((float)ball.x, (float)ball.y);
-            Point2f tp_rad = new Point2f((float)(ball.x + ball.w), (float)(ball.y - ball.h));
+            Point2f tp_center = new Point2f(ball.x, ball.y);
+            Point2f tp_rad = new Point2f(ball.x + ball.w, ball.y - ball.h);
 
             esf = calculateESF(ref img, tp_center, tp_rad);
             lsf = calculateLSF(esf);
@@ -370,21 +370,21 @@ namespace AnalyzePhantom
             frequency_graph = frequency;
 
             List<Point2f> dod_points = new List<Point2f>();
-            Point2f p1 = new Point2f((float)(ball.x + ball.w), (float)ball.y); //볼의 반지름 기준으로 생성되는 수평 점
+            Point2f p1 = new Point2f(ball.x + ball.w, ball.y); //볼의 반지름 기준으로 생성되는 수평 점
             dod_points.Add(p1);
-            Point2f p2 = new Point2f((float)(ball.x - ball.w), (float)ball.y);
+            Point2f p2 = new Point2f(ball.x - ball.w, ball.y);
             dod_points.Add(p2);
-            Point2f p3 = new Point2f((float)ball.x, (float)(ball.y + ball.h));
+            Point2f p3 = new Point2f(ball.x, ball.y + ball.h);
             dod_points.Add(p3);
-            Point2f p4 = new Point2f((float)ball.x, (float)(ball.y - ball.h));
+            Point2f p4 = new Point2f(ball.x, ball.y - ball.h);
             dod_points.Add(p4);
-            Point2f p5 = new Point2f((float)(ball.x + ball.w), (float)(ball.y - ball.h));
+            Point2f p5 = new Point2f(ball.x + ball.w, ball.y - ball.h);
             dod_points.Add(p5);
-            Point2f p6 = new Point2f((float)(ball.x - ball.w), (float)(ball.y + ball.h));
+            Point2f p6 = new Point2f(ball.x - ball.w, ball.y + ball.h);
             dod_points.Add(p6);
-            Point2f p7 = new Point2f((float)(ball.x - ball.w), (float)(ball.y - ball.h));
+            Point2f p7 = new Point2f(ball.x - ball.w, ball.y - ball.h);
             dod_points.Add(p7);
-            Point2f p8 = new Point2f((float)(ball.x + ball.w), (float)(ball.y + ball.h));
+            Point2f p8 = new Point2f(ball.x + ball.w, ball.y + ball.h);
             dod_points.Add(p8);
 
             //이미지를 벗어나는 점 처리
@@ -602,12 +602,12 @@ namespace AnalyzePhantom
             Ellipse[] last_array = null;
             foreach (var air in focalLine)
             {
-                if ((object)air[2] != (object)air[0])
+                if (air[2] != air[0])
                 {
                     if (last_array != null)
                     {
-                        Point2f now_center = new Point2f((float)air[1].x, (float)air[1].y);
-                        Point2f now_rad = new Point2f((float)(air[1].x + air[1].w), (float)(air[1].y - air[1].h));
+                        Point2f now_center = new Point2f(air[1].x, air[1].y);
+                        Point2f now_rad = new Point2f(air[1].x + air[1].w, air[1].y - air[1].h);
 
                         //grab rough profile
                         esf = calculateESF(ref img, now_center, now_rad);

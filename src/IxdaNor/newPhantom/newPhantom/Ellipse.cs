@@ -145,7 +145,7 @@ namespace AnalyzePhantom
         }
         public double Ratio()
         {
-            return (double)w / (double)h;
+            return w / (double)h;
         }
         public override string ToString()
         {
@@ -220,7 +220,7 @@ namespace AnalyzePhantom
                     if (img.At<byte>(ny, nx) == 255) c++;
                 }
             }
-            return (double)c / (double)sum;
+            return c / (double)sum;
         }
 
         public bool IsIn(Point p)

@@ -135,8 +135,8 @@ namespace AnalyzePhantom
         {
             public int Compare(Ellipse x, Ellipse y)
             {
-                double ratioX = (double)x.w / (double)x.h;
-                double ratioY = (double)y.w / (double)y.h;
+                double ratioX = x.w / (double)x.h;
+                double ratioY = y.w / (double)y.h;
                 if (ratioX < 1) ratioX = 1 / ratioX;
                 if (ratioY < 1) ratioY = 1 / ratioY;
                 ratioX *= 100;

@@ -143,7 +143,7 @@ namespace AnalyzePhantom
                     int prev_i = -1;
                     for (int i = 0; i < MAX_ROW; i++)
                     {
-                        if(matrix[i, j] != null && eMatrix[i, j] == null && !nc.matched && matrix[i, j].IsIn((OpenCvSharp.Point)nc.c))
+                        if(matrix[i, j] != null && eMatrix[i, j] == null && !nc.matched && matrix[i, j].IsIn(nc.c))
                         {  // 복수개의 row가 감지된 경우
                             if(prev_i != -1 && matrix[prev_i, j].y > nc.y)
                             {
@@ -192,7 +192,7 @@ namespace AnalyzePhantom
                 for (int j = ll[i].Count - 1; 0 <= j; j--)
                 {
                     if (j == 0) break;
-                    if(ll[i][j-1].IsIn((OpenCvSharp.Point)ll[i][j].c))
+                    if(ll[i][j-1].IsIn(ll[i][j].c))
                     {
                         ll[i].RemoveAt(j);
                         continue;
