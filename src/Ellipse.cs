@@ -131,7 +131,6 @@ namespace AnalyzePhantom
         {
             int top = y;
             int bot = y;
-            top = y; bot = y;
             do
             {
                 top--;

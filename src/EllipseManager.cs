@@ -26,7 +26,7 @@ namespace AnalyzePhantom
         public int correctRecognized, wrongRecognized;
 
         private static EllipseManager self;
-        private int msi;
+        private int saveCount;
         public EllipseManager(List<Ellipse> circles, Mat img)
         {
             self = this;
@@ -114,7 +114,6 @@ namespace AnalyzePhantom
                 int c = j;
                 if (p_r != -1 && eMatrix[r, c] != null && eMatrix[p_r, p_c] != null)
                 {
-                    Ellipse c1 = eMatrix[r, c], c2 = eMatrix[p_r, p_c];
                     focalList.Add(new Ellipse[] { eMatrix[lists[idx][0], c], eMatrix[lists[idx][lists[idx].Count / 2], c], eMatrix[lists[idx][lists[idx].Count - 1], c] });
                 }
                 p_r = r; p_c = j;
@@ -129,7 +128,7 @@ namespace AnalyzePhantom
             {
                 list.Add(circles[idx]);
             }
-            Form1.self.save(list, (msi++).ToString(), color);
+            Form1.self.save(list, (saveCount++).ToString(), color);
         }
 
 

@@ -67,7 +67,6 @@ namespace AnalyzePhantom
             seeMatching(eMatrix);
             debug_radioButton1.Checked = false;
             debug_radioButton1.Checked = true;
-            phantomOriginal.Clone();
             // result
 
             makeResult();
@@ -132,7 +131,6 @@ namespace AnalyzePhantom
             seeMatching(eMatrix);
             debug_radioButton1.Checked = false;
             debug_radioButton1.Checked = true;
-            phantomOriginal.Clone();
             // result
             makeResult();
             debug_splitContainer1.Visible = true;
@@ -173,7 +171,6 @@ namespace AnalyzePhantom
                     tmpBall = ball; // 지우지말것
                 }
             }
-            int _chartType = trackBar1.Value;
             double tolerance = 0.05;
             for (int i = 0; i < MAX_ROW; i++)
             {

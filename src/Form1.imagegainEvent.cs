@@ -46,8 +46,7 @@ namespace AnalyzePhantom
                     }
                     else
                     {// next ball is null
-                        int next_col = 0;
-                        next_col = col + 2;
+                        int next_col = col + 2;
                         for (; next_col < MAX_ROW - 1; next_col++)
                         {
                             if (eMatrix[10, next_col] != null)

@@ -14,10 +14,10 @@ namespace AnalyzePhantom
                 mousePoint = PointToClient(mousePoint);
                 if (mousePoint.Y < cCaption)
                 {
-                    m.Result = (IntPtr)2;
+                    m.Result = (IntPtr)HT_CAPTION;
                     return;
                 }
-                if (mousePoint.X >= this.ClientSize.Width - 16 && mousePoint.Y >= this.ClientSize.Height - 16)
+                if (mousePoint.X >= this.ClientSize.Width - cGrip && mousePoint.Y >= this.ClientSize.Height - cGrip)
                 {
                     m.Result = (IntPtr)17;
                     return;
@@ -31,7 +31,7 @@ namespace AnalyzePhantom
             this.Close();
         }
 
-        private void btnHome_Ciick(object sender, EventArgs e)
+        private void btnHome_Click(object sender, EventArgs e)
         {
             curSelected.Height = btnHome.Height;
             curSelected.Top = btnHome.Top;
@@ -225,7 +225,7 @@ namespace AnalyzePhantom
             if (e.Button == MouseButtons.Left)
             {
                 ReleaseCapture();
-                SendMessage(Handle, WM_NCLBUTTONDOWN, 2, 0);
+                SendMessage(Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
             }
         }
 
@@ -234,7 +234,7 @@ namespace AnalyzePhantom
             if (e.Button == MouseButtons.Left)
             {
                 ReleaseCapture();
-                SendMessage(Handle, WM_NCLBUTTONDOWN, 2, 0);
+                SendMessage(Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
             }
         }
 
@@ -243,7 +243,7 @@ namespace AnalyzePhantom
             if (e.Button == MouseButtons.Left)
             {
                 ReleaseCapture();
-                SendMessage(Handle, WM_NCLBUTTONDOWN, 2, 0);
+                SendMessage(Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
             }
         }
 

@@ -111,7 +111,6 @@ namespace AnalyzePhantom
                 p.Y = 0;
             if (p.Y > pictureBox_mtf1.Image.Height)
                 p.Y = pictureBox_mtf1.Image.Height;
-            System.Drawing.Point mouseP = p;
             double distance = double.MaxValue;
             int nearRow = 0;
             int nearCol = 0;
@@ -121,7 +120,7 @@ namespace AnalyzePhantom
                 {
                     if (matrixForAuto[row, col] != null)
                     {
-                        double calDistance = Math.Sqrt((mouseP.X - matrixForAuto[row, col].c.X) * (mouseP.X - matrixForAuto[row, col].c.X) + (mouseP.Y - matrixForAuto[row, col].c.Y) * (mouseP.Y - matrixForAuto[row, col].c.Y));
+                        double calDistance = Math.Sqrt((p.X - matrixForAuto[row, col].c.X) * (p.X - matrixForAuto[row, col].c.X) + (p.Y - matrixForAuto[row, col].c.Y) * (p.Y - matrixForAuto[row, col].c.Y));
                         if (calDistance < distance)
                         {
                             distance = calDistance;
@@ -344,9 +343,9 @@ namespace AnalyzePhantom
                 return;
             if (e.KeyCode == Keys.Return)
             {
-                if (double.TryParse(textBox_mtf_value.Text, out double pixelSize) && pixelSize == mtfm.getMTFlb()) //빈 칸은 0 -> 기본값
+                if (double.TryParse(textBox_mtf_value.Text, out double mtfValue) && mtfValue == mtfm.getMTFlb()) //빈 칸은 0 -> 기본값
                     return;
-                if (pixelSize <= 0 || pixelSize > 1.5)
+                if (mtfValue <= 0 || mtfValue > 1.5)
                 {
                     mtfm.setMTFlb(1.0);
                     textBox_mtf_value.Text = "1.0";

@@ -234,18 +234,17 @@ namespace AnalyzePhantom
         private void retFromManualMatching(SliceManager retSm, int select)
         {
             smForAuto = retSm;
-            smForAuto.eMatrix = retSm.eMatrix;
             smForAuto.cvm_auto.em.eMatrix = retSm.eMatrix;
             matrixForAuto = retSm.eMatrix;
 
-            double tube_diameter = smForAuto.cvm_auto.em.SetResolutions(analyzingObject, 0.5);
+            double resolution_thresh = smForAuto.cvm_auto.em.SetResolutions(analyzingObject, 0.5);
             smForAuto.cvm_auto.complexBluePrint = new Mat("recomplexBP80.png", ImreadModes.AnyColor);
-            smForAuto.cvm_auto.DrawFocalLine(mm, tube_diameter);
+            smForAuto.cvm_auto.DrawFocalLine(mm, resolution_thresh);
             List<WindowsFormsApp1.BallMatching.BallLine> lls_temp = new List<WindowsFormsApp1.BallMatching.BallLine>();
-            for (int i = 0; i < 23; i++)
+            for (int i = 0; i < MAX_ROW; i++)
             {
                 LinkedList<Ellipse> eLL = new LinkedList<Ellipse>();
-                for (int j = 0; j < 38; j++)
+                for (int j = 0; j < MAX_COL; j++)
                 {
                     if (matrixForAuto[i, j] != null)
                         eLL.AddFirst(matrixForAuto[i, j]);

@@ -16,9 +16,9 @@ namespace AnalyzePhantom
 
         Mat modifyPic, modifyPhantomPic;
         Mat m_orig, m_blueprint;
-        private Mat r1, r2;
+        private Mat originalPic, phantomPic;
 
-        int type, type2; //원본볼 선택 type, 도면볼 선택 type
+        int originalMode, blueprintMode; //원본볼 선택 type, 도면볼 선택 type
         int selectionType; //0-자동매칭후재설정, 1-최초재설정
 
         //수동지정모드
@@ -92,22 +92,22 @@ namespace AnalyzePhantom
         public void start()
         {
             //비전모듈 돌리기
-            r1 = new Mat(path[0], ImreadModes.AnyColor); //original
-            r2 = new Mat("phantom5.png", ImreadModes.AnyColor);
-            mm.setMat(r2); //phantom
+            originalPic = new Mat(path[0], ImreadModes.AnyColor); //original
+            phantomPic = new Mat("phantom5.png", ImreadModes.AnyColor);
+            mm.setMat(phantomPic); //phantom
 
-            Size s = r1.Size();
+            Size s = originalPic.Size();
             Rect rect = new Rect(s.Width % 10, 0, s.Width - s.Width % 10, s.Height);
-            r1 = new Mat(r1, rect);
+            originalPic = new Mat(originalPic, rect);
 
 
             SliceManager sm = new SliceManager();
-            sm.RunForEditor(r1, 0.5);
+            sm.RunForEditor(originalPic, 0.5);
             smResult = sm;
 
 
-            modifyPic = r1.Clone();
-            modifyPhantomPic = r2.Clone();
+            modifyPic = originalPic.Clone();
+            modifyPhantomPic = phantomPic.Clone();
 
             foreach (var e in sm.cvm_auto.em.circles)
             {
@@ -142,11 +142,11 @@ namespace AnalyzePhantom
 
         public void startFromForm1(Mat original, SliceManager smOriginal)
         {
-            this.r1 = original;
-            this.r2 = new Mat("phantom5.png", ImreadModes.AnyColor);
-            this.mm.setMat(r2);
-            this.modifyPic = this.r1.Clone();
-            this.modifyPhantomPic = r2.Clone();
+            this.originalPic = original;
+            this.phantomPic = new Mat("phantom5.png", ImreadModes.AnyColor);
+            this.mm.setMat(phantomPic);
+            this.modifyPic = this.originalPic.Clone();
+            this.modifyPhantomPic = phantomPic.Clone();
 
             foreach (var e in smOriginal.cvm_auto.em.circles)
             {
@@ -184,7 +184,7 @@ namespace AnalyzePhantom
         private void pictureBox1_MouseDown(object sender, MouseEventArgs e)
         {
             // Start drawing a new segment or moving an existing one.
-            if (type == 3)
+            if (originalMode == 3)
             {
                 // See what we've gotten ourselves into.
                 if (MouseIsOverEndPoint(e.Location,
@@ -248,10 +248,10 @@ namespace AnalyzePhantom
         private void find_nearby_original_point(Point p) //해당 원본볼 return
         {
             Ellipse tmp = find_nearest_ellipse(p);
-            Mat modify = r1.Clone();
+            Mat modify = originalPic.Clone();
             current_single = tmp;
 
-            switch (type)
+            switch (originalMode)
             {
                 case 1:
                     Cv2.Ellipse(modify, tmp.c, new OpenCvSharp.Size(tmp.w * 0.5, tmp.h * 0.5), 0, 0, 360, Scalar.Red, 3);
@@ -270,10 +270,10 @@ namespace AnalyzePhantom
 
         private void handle_blueprint_point(CirclePosition selectCircle, bool left_button) //해당 도면볼 return
         {
-            Mat modify = r2.Clone();
+            Mat modify = phantomPic.Clone();
             if (left_button) //red
             {
-                switch (type2)
+                switch (blueprintMode)
                 {
                     case 1: //single
                         Cv2.Circle(modify, selectCircle.MyPosition.X, selectCircle.MyPosition.Y, object_radius, Scalar.Red, 3);
@@ -321,7 +321,7 @@ namespace AnalyzePhantom
             else //blue
             {
                 int selectIndex = 0;
-                switch (type2)
+                switch (blueprintMode)
                 {
                     case 1: //single
                         if (current_blueprint_single == null)
@@ -396,7 +396,7 @@ namespace AnalyzePhantom
 
         private void display_original()
         {
-            Mat modifyPic = r1.Clone();
+            Mat modifyPic = originalPic.Clone();
             foreach (var e in smResult.cvm_auto.em.circles)
             {
                 if (e != null)
@@ -423,7 +423,7 @@ namespace AnalyzePhantom
         private void display_blueprint()
         {
 
-            Mat modifyPhantomPic = r2.Clone();
+            Mat modifyPhantomPic = phantomPic.Clone();
             for (int i = 0; i < 23; i++)
             {
                 for (int j = 0; j < 38; j++)
@@ -440,7 +440,7 @@ namespace AnalyzePhantom
 
         private void radioButton_single_CheckedChanged(object sender, EventArgs e)
         {
-            this.type = 1;
+            this.originalMode = 1;
             this.current_single = null;
             if(this.current_balls != null) this.current_balls.Clear();
             this.line_balls_clear();
@@ -450,7 +450,7 @@ namespace AnalyzePhantom
 
         private void radioButton_multiball_CheckedChanged(object sender, EventArgs e)
         {
-            this.type = 2;
+            this.originalMode = 2;
             if (this.modifyPic != null)
             {
                 this.pictureBox1.Image = BitmapConverter.ToBitmap(modifyPic.Clone());
@@ -464,7 +464,7 @@ namespace AnalyzePhantom
 
         private void radioButton_freeline_CheckedChanged(object sender, EventArgs e)
         {
-            this.type = 3;
+            this.originalMode = 3;
             this.current_single = null;
             if (this.current_balls != null) this.current_balls.Clear();
             this.line_balls_clear();
@@ -486,7 +486,7 @@ namespace AnalyzePhantom
 
         private void check_before_new_save(int bound)
         {
-            switch (type)
+            switch (originalMode)
             {
                 case 1: //single
                     if (this.current_single.row == -1 || this.current_single.col == -1)
@@ -508,10 +508,10 @@ namespace AnalyzePhantom
         }
         private void button_save_Click(object sender, EventArgs e)
         {
-            switch (type)
+            switch (originalMode)
             {
                 case 1:
-                    if (type2 != 1)
+                    if (blueprintMode != 1)
                     {
                         if (current_single == null || current_blueprint_balls.Count == 0)
                         {
@@ -558,7 +558,6 @@ namespace AnalyzePhantom
                     {
                         check_before_new_save(1);
                         int r = current_blueprint_single.getRow(); int c = current_blueprint_single.getCol(); //도면 볼 row, col
-                        resultMatrix[r, c] = current_single;
                         resultMatrix[r, c] = current_single;
                         resultMatrix[r, c].row = r; resultMatrix[r, c].col = c;
                         resultMatrix[r, c].mapped = true;
@@ -655,7 +654,7 @@ namespace AnalyzePhantom
         }
         public void sort_multiball()
         {
-            switch (type2)
+            switch (blueprintMode)
             {
                 case 2: //arbit
                     int temp_row = 0, temp_col = 0;
@@ -766,7 +765,7 @@ namespace AnalyzePhantom
 
         private void button_delete_Click(object sender, EventArgs e)
         {//원본볼-도면볼 매칭정보 삭제
-            switch (type)
+            switch (originalMode)
             {
                 case 1:
                     if (current_single != null)
@@ -847,7 +846,7 @@ namespace AnalyzePhantom
             }
 
             //도면볼 매칭정보 삭제
-            switch (type2)
+            switch (blueprintMode)
             {
                 case 1:
                     if (current_blueprint_single != null)
@@ -889,7 +888,7 @@ namespace AnalyzePhantom
         private void pictureBox1_Paint(object sender, PaintEventArgs e)
         {
             // Draw the lines.
-            if (type == 3) //line selection
+            if (originalMode == 3) //line selection
             {
                 for (int i = 0; i < Pt1.Count; i++)
                 {
@@ -921,7 +920,7 @@ namespace AnalyzePhantom
         }
 
         // Not actively drawing or moving.
-        private void pictureBox1_MouseMove_NotDown(object sneder, MouseEventArgs e)
+        private void pictureBox1_MouseMove_NotDown(object sender, MouseEventArgs e)
         {
             Cursor cursor = Cursors.Cross;
 
@@ -1124,7 +1123,7 @@ namespace AnalyzePhantom
         }
         private void radioButton_singleCircle_CheckedChanged(object sender, EventArgs e)
         {
-            this.type2 = 1;
+            this.blueprintMode = 1;
             this.current_blueprint_single = null;
             this.current_blueprint_balls.Clear();
             display_blueprint();
@@ -1132,7 +1131,7 @@ namespace AnalyzePhantom
 
         private void radioButton_multiCircle_CheckedChanged(object sender, EventArgs e)
         {
-            this.type2 = 2;
+            this.blueprintMode = 2;
             this.current_blueprint_balls.Clear();
             this.current_blueprint_single = null;
             display_blueprint();
@@ -1140,7 +1139,7 @@ namespace AnalyzePhantom
 
         private void radioButton_rowCircle_CheckedChanged(object sender, EventArgs e)
         {
-            this.type2 = 3;
+            this.blueprintMode = 3;
             this.current_blueprint_single = null;
             this.current_blueprint_balls.Clear();
             display_blueprint();
@@ -1148,7 +1147,7 @@ namespace AnalyzePhantom
 
         private void radioButton_colCircle_CheckedChanged(object sender, EventArgs e)
         {
-            this.type2 = 4;
+            this.blueprintMode = 4;
             this.current_blueprint_single = null;
             this.current_blueprint_balls.Clear();
             

@@ -189,8 +189,7 @@ namespace AnalyzePhantom
             {
                 foreach (Pixel p in iterator)
                 {
-                    var temp = p.GetValue<byte>();
-                    before[index] = temp;
+                    before[index] = p.GetValue<byte>();
                     index++;
                 }
             }
@@ -212,7 +211,7 @@ namespace AnalyzePhantom
             int index = 0; //Point의 갯수
             Size size = img.Size();
             double pixel_size = 0.15; // 픽셀 사이즈 (mm)
-            double lsf_sampling_rage = 1 / pixel_size; // Pixel_size 갯수 == 1/pixel_size
+            double lsf_sampling_range = 1 / pixel_size; // Pixel_size 갯수 == 1/pixel_size
             int width = size.Width;
             int height = size.Height;
             double[] weight = new double[] { 0.2, 0.2, 0.2, 0.2, 0.2 };
@@ -242,8 +241,7 @@ namespace AnalyzePhantom
                 for (index = 0; index < 61; index++)
                 {
                     grayvalue[index] = img.At<byte>(pos.Y, pos.X - 30 + index);
-                    double temp = (grayvalue[index] - minval) / (maxval - minval);
-                    meangray[index] = temp;
+                    meangray[index] = (grayvalue[index] - minval) / (maxval - minval);
                 }
 
                 Array.Clear(para, 0, para.Length);
@@ -266,22 +264,22 @@ namespace AnalyzePhantom
                 }
                 Array.Reverse(para);
 
-                double[] xxx = new double[512];
+                double[] spatial_frequency = new double[512];
 
                 for (index = 0; index < 512; index++)
                 {
-                    xxx[index] = (index - 1) / lsf_sampling_rage;
+                    spatial_frequency[index] = (index - 1) / lsf_sampling_range;
                 }
-                double min_valuE = double.MaxValue;
+                double new_min_value = double.MaxValue;
                 var average = para.Average();
                 for (index = 0; index < 512; index++)
                 {
                     para[index] = para[index] - average;
-                    min_valuE = Math.Min(min_valuE, para[index]);
+                    new_min_value = Math.Min(new_min_value, para[index]);
                 }
                 for (index = 0; index < 512; index++)
                 {
-                    para[index] = para[index] - min_valuE;
+                    para[index] = para[index] - new_min_value;
                 }
                 double[] a = para.ToArray();
                 Mat img2 = Mat.FromPixelData(1, 512, OpenCvSharp.MatType.CV_64F, a);
@@ -290,18 +288,18 @@ namespace AnalyzePhantom
                 OpenCvSharp.Cv2.Magnitude(reIm[0], reIm[1], img2); // 실수/허수 -> 크기
                 img2.GetArray(out para);  // Mat -> Array
 
-                double new_max_valuE = double.MinValue;
+                double new_max_value = double.MinValue;
                 for (index = 0; index < 256; index++)
                 {
                     para[index] = Math.Abs(para[index]); //절대값 구한 다음 제곱
 
 
                     para[index] = para[index] * para[index];
-                    new_max_valuE = Math.Max(new_max_valuE, para[index]); // 최대값 구하기
+                    new_max_value = Math.Max(new_max_value, para[index]); // 최대값 구하기
                 }
                 for (index = 0; index < 256; index++)
                 {
-                    para[index] = para[index] / new_max_valuE; //MTF 구하기
+                    para[index] = para[index] / new_max_value; //MTF 구하기
 
                     para[index] = Math.Abs(para[index] - 0.5);
                 }
@@ -318,7 +316,7 @@ namespace AnalyzePhantom
                         break;
                     }
                 }
-                result[i] = xxx[index];
+                result[i] = spatial_frequency[index];
                 chart.Series[0].Points.Add(result[i]);
                 i++;
             }
@@ -596,18 +594,18 @@ namespace AnalyzePhantom
             Point2f tp_center = new Point2f();
             Point2f tp_rad = new Point2f();
 
-            Ellipse today_s = focalLine[0][1]; //아무 원
+            Ellipse target_ball = focalLine[0][1]; //아무 원
 
             double value = double.MaxValue;
             Ellipse[] last_array = null;
-            foreach (var air in focalLine)
+            foreach (var balls in focalLine)
             {
-                if (air[2] != air[0])
+                if (balls[2] != balls[0])
                 {
                     if (last_array != null)
                     {
-                        Point2f now_center = new Point2f(air[1].x, air[1].y);
-                        Point2f now_rad = new Point2f(air[1].x + air[1].w, air[1].y - air[1].h);
+                        Point2f now_center = new Point2f(balls[1].x, balls[1].y);
+                        Point2f now_rad = new Point2f(balls[1].x + balls[1].w, balls[1].y - balls[1].h);
 
                         //grab rough profile
                         esf = calculateESF(ref img, now_center, now_rad);
@@ -620,13 +618,13 @@ namespace AnalyzePhantom
                             value = nowfocal;
                             tp_center = now_center;
                             tp_rad = now_rad;
-                            today_s = air[1];
+                            target_ball = balls[1];
                         }
                     }
-                    last_array = air;
+                    last_array = balls;
                 }
             }
-            analyzeMTFball(ref img, today_s);
+            analyzeMTFball(ref img, target_ball);
 
             OpenCvSharp.Cv2.Line(img, (Point)tp_center, (Point)tp_rad, Scalar.Red, 2);
         }
@@ -655,9 +653,8 @@ namespace AnalyzePhantom
             //Pixel 클래스 는 iterator에 저장된 픽셀들 정보를 가지고 있다.
             foreach (var p in iterator)
             {
-                var temp2 = p.GetValue<byte>();
-                temp.Add(temp2);
-                //temp2 = 0에 가까우면 검은색 255에 가까우면 흰색
+                temp.Add(p.GetValue<byte>());
+                //픽셀값이 0에 가까우면 검은색 255에 가까우면 흰색
             }
 
             //5점 평균 필터 -> 노이즈에 강한 방법
@@ -718,23 +715,19 @@ namespace AnalyzePhantom
         /// <returns></returns>
         public double compareMTF(List<double> list)
         {
-            double average = list.Average();
             double before_min = list.Min();
             List<double> subaverage = new List<double>();
 
 
-            foreach (double var in list)
+            foreach (double value in list)
             {
-                double x = var - average;
-                x = var - before_min;
-                subaverage.Add(x);
+                subaverage.Add(value - before_min);
             }
-            double TOTAL_LSF_DISTANCE = pixel_size;
-            double LSF_SAMPLING_RANGE = subaverage.Count * TOTAL_LSF_DISTANCE;
+            double LSF_SAMPLING_RANGE = subaverage.Count * pixel_size;
 
             List<double> spatialFre = new List<double>();
             int index = 0;
-            foreach (var VAR in list)
+            foreach (var value in list)
             {
                 spatialFre.Add((index) / LSF_SAMPLING_RANGE);
                 index++;
@@ -743,8 +736,7 @@ namespace AnalyzePhantom
             Complex[] y = new Complex[subaverage.Count];
             for (int i = 0; i < subaverage.Count; i++)
             {
-                Complex temp = new Complex(subaverage[i], 0);
-                y[i] = temp;
+                y[i] = new Complex(subaverage[i], 0);
             }
             MathNet.Numerics.IntegralTransforms.Fourier.Forward(y, MathNet.Numerics.IntegralTransforms.FourierOptions.NoScaling);
 
@@ -785,8 +777,7 @@ namespace AnalyzePhantom
         public List<double> calculateMTF(List<double> lst)
         {
 
-            List<double> result = new List<double>();
-            result = lst.GetRange(0, lst.Count).ToList();
+            List<double> result = lst.GetRange(0, lst.Count).ToList();
 
             while (result.Count < 512)
                 result.Add(0);
@@ -802,8 +793,7 @@ namespace AnalyzePhantom
             for (int i = 0; i < result.Count; i++)
                 result[i] = result[i] - valueMinL;
 
-            double newestLsfIndex = pixel_size;
-            double LSF_SAMPLING_RANGE = 512 * newestLsfIndex;
+            double LSF_SAMPLING_RANGE = 512 * pixel_size;
 
             frequency = new List<double>();
             for (int i = 0; i < 512; i++)
@@ -813,15 +803,11 @@ namespace AnalyzePhantom
             Complex[] y = new Complex[512];
             for (int i = 0; i < 512; i++)
             {
-                Complex temp = new Complex(result[i], 0);
-                y[i] = temp;
+                y[i] = new Complex(result[i], 0);
             }
             MathNet.Numerics.IntegralTransforms.Fourier.Forward(y, MathNet.Numerics.IntegralTransforms.FourierOptions.NoScaling);
 
-            List<double> temp_sfList = new List<double>();
-
-            temp_sfList = frequency.GetRange(2, 255);
-            frequency = temp_sfList;
+            frequency = frequency.GetRange(2, 255);
 
 
             List<double> powTrans = new List<double>();

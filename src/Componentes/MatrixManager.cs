@@ -161,25 +161,25 @@ namespace AnalyzePhantom
             }
         }
 
-        public void drawFocalLineInBluePrint(ref Mat img, int indexlow1, int indexcol1, int indexlow2, int indexcol2)
+        public void drawFocalLineInBluePrint(ref Mat img, int indexrow1, int indexcol1, int indexrow2, int indexcol2)
         {
-            Point p1 = new Point(Matrix[indexlow1, indexcol1].MyPosition.X, Matrix[indexlow1, indexcol1].MyPosition.Y);
-            Point p2 = new Point(Matrix[indexlow2, indexcol2].MyPosition.X, Matrix[indexlow2, indexcol2].MyPosition.Y);
+            Point p1 = new Point(Matrix[indexrow1, indexcol1].MyPosition.X, Matrix[indexrow1, indexcol1].MyPosition.Y);
+            Point p2 = new Point(Matrix[indexrow2, indexcol2].MyPosition.X, Matrix[indexrow2, indexcol2].MyPosition.Y);
 
             if (p1.X == 4 || p2.X == 4)
                 return;
             Cv2.Line(img, p1, p2, Scalar.Red, 2);
         }
 
-        public void drawRegion(int indexlow1, int indexcol1, int indexlow2, int indexcol2, int indexlow3, int indexcol3, int indexlow4, int indexcol4)
+        public void drawRegion(int indexrow1, int indexcol1, int indexrow2, int indexcol2, int indexrow3, int indexcol3, int indexrow4, int indexcol4)
         {
             List<List<Point>> area = new List<List<Point>>();
             List<Point> pointArr = new List<Point>();
 
-            pointArr.Add(new Point(Matrix[indexlow1, indexcol1].MyPosition.X * 2 + 6, Matrix[indexlow1, indexcol1].MyPosition.Y * 2 + 6));
-            pointArr.Add(new Point(Matrix[indexlow2, indexcol2].MyPosition.X * 2 + 6, Matrix[indexlow2, indexcol2].MyPosition.Y * 2 + 6));
-            pointArr.Add(new Point(Matrix[indexlow3, indexcol3].MyPosition.X * 2 + 6, Matrix[indexlow3, indexcol3].MyPosition.Y * 2 + 6));
-            pointArr.Add(new Point(Matrix[indexlow4, indexcol4].MyPosition.X * 2 + 6, Matrix[indexlow4, indexcol4].MyPosition.Y * 2 + 6));
+            pointArr.Add(new Point(Matrix[indexrow1, indexcol1].MyPosition.X * 2 + 6, Matrix[indexrow1, indexcol1].MyPosition.Y * 2 + 6));
+            pointArr.Add(new Point(Matrix[indexrow2, indexcol2].MyPosition.X * 2 + 6, Matrix[indexrow2, indexcol2].MyPosition.Y * 2 + 6));
+            pointArr.Add(new Point(Matrix[indexrow3, indexcol3].MyPosition.X * 2 + 6, Matrix[indexrow3, indexcol3].MyPosition.Y * 2 + 6));
+            pointArr.Add(new Point(Matrix[indexrow4, indexcol4].MyPosition.X * 2 + 6, Matrix[indexrow4, indexcol4].MyPosition.Y * 2 + 6));
             
             area.Add(pointArr);
 
