@@ -654,8 +654,7 @@ namespace AnalyzePhantom
             if (radioButton_ball2.Checked)
             {
                 if (smForAuto == null) return;
-                Ellipse ball;
-                ball = smForAuto.eMatrix[11, 22];
+                Ellipse ball = smForAuto.eMatrix[11, 22];
                 afterMTFballSelect(ball);
                 textBox_mtf_value.Enabled = false;
             }

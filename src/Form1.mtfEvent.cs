@@ -155,8 +155,7 @@ namespace AnalyzePhantom
                     int crop_width = 0;
                     int crop_height = 0;
                     int is_fit = 0;
-                    Bitmap img;
-                    img = new Bitmap(pictureBox_mtf1.Image, pictureBox_mtf1.Width, pictureBox_mtf1.Height);
+                    Bitmap img = new Bitmap(pictureBox_mtf1.Image, pictureBox_mtf1.Width, pictureBox_mtf1.Height);
                     Graphics grap = Graphics.FromImage(new System.Drawing.Bitmap(mtfRect.Width, mtfRect.Height));
                     grap.DrawImage(img, 0, 0);
 

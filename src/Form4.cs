@@ -1167,8 +1167,7 @@ namespace AnalyzePhantom
         void FindIntermediateBalls(Point p1, Point p2)
         {
             List<Ellipse> temp_ellipse_v = new List<Ellipse>();
-            Point p; //중간점 1개 담을 변수
-            p = new Point();
+            Point p = new Point(); //중간점 1개 담을 변수
 
             temp_ellipse_v.Add(find_nearest_ellipse(p1));
             int dx = p1.X - p2.X;   //x diff
