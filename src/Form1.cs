@@ -56,7 +56,7 @@ namespace AnalyzePhantom
         public SliceManager[] smForSlice;
         public List<Ellipse[,]> matrixForSlices;
 
-        private int u;
+        private int saveCount;
         private int currentButton;
 
         private IContainer components;
@@ -311,7 +311,7 @@ namespace AnalyzePhantom
                     Cv2.Line(tmp, k.x - k.w / 2, k.y, k.x + k.w / 2, k.y, color, 3, LineTypes.Link8, 0);
                     Cv2.Line(tmp, k.x, k.y - k.h / 2, k.x, k.y + k.h / 2, color, 3, LineTypes.Link8, 0);
                 }
-                Cv2.ImWrite("dbg/result" + u++ + ".bmp", tmp);
+                Cv2.ImWrite("dbg/result" + saveCount++ + ".bmp", tmp);
             }
         }
 
@@ -322,7 +322,7 @@ namespace AnalyzePhantom
                 Mat tmp = new Mat(img_detected.Size(), MatType.CV_8UC3);
                 img_detected.CopyTo(tmp);
                 Cv2.Line(tmp, new OpenCvSharp.Point(x1, y1), new OpenCvSharp.Point(x2, y2), Scalar.Yellow, 3, LineTypes.Link8, 0);
-                Cv2.ImWrite("dbg/result" + u++ + ".bmp", tmp);
+                Cv2.ImWrite("dbg/result" + saveCount++ + ".bmp", tmp);
             }
         }
 
