@@ -1160,11 +1160,11 @@ namespace AnalyzePhantom
         {
             Point p1 = uiManager.translate_Position(this.pictureBox1, pp1);
             Point p2 = uiManager.translate_Position(this.pictureBox1, pp2);
-            FindIntermediateBalls(p1, p2);
+            this.line_balls.Add(FindIntermediateBalls(p1, p2));
             find_nearby_original_line();
         }
 
-        void FindIntermediateBalls(Point p1, Point p2)
+        List<Ellipse> FindIntermediateBalls(Point p1, Point p2)
         {
             List<Ellipse> temp_ellipse_v = new List<Ellipse>();
             Point p = new Point(); //중간점 1개 담을 변수
@@ -1206,16 +1206,14 @@ namespace AnalyzePhantom
             }
             temp_ellipse_v = temp_ellipse_v.Distinct().ToList(); //중복 제거
 
-            this.line_balls.Add(temp_ellipse_v);
+            return temp_ellipse_v;
         }
 
         void ModifyLineBalls()
         {
             Point p1 = uiManager.translate_Position(this.pictureBox1, this.Pt1[MovingSegment]);
             Point p2 = uiManager.translate_Position(this.pictureBox1, this.Pt2[MovingSegment]);
-            FindIntermediateBalls(p1, p2); //끝점 사이의 볼까지 다시 찾아 이 선분의 볼로 바꿈
-            this.line_balls[this.MovingSegment] = this.line_balls[this.line_balls.Count - 1];
-            this.line_balls.RemoveAt(this.line_balls.Count - 1);
+            this.line_balls[this.MovingSegment] = FindIntermediateBalls(p1, p2); //끝점 사이의 볼까지 다시 찾아 이 선분의 볼로 바꿈
             find_nearby_original_line();
         }
 
