@@ -264,8 +264,8 @@ namespace AnalyzePhantom.Tests
                     size.Text = text;
                     Raise(size, "OnKeyDown", new KeyEventArgs(Keys.Return));
                     List<double> esf = (List<double>)Call(mtfm, "getESF");
-                    Assert.Contains(form.focalLine, air => esf.SequenceEqual((List<double>)Call(mtfm, "calculateESF", gray,
-                        new Point2f(air[1].x, air[1].y), new Point2f(air[1].x + air[1].w, air[1].y - air[1].h))));
+                    Assert.Contains(form.focalLine, balls => esf.SequenceEqual((List<double>)Call(mtfm, "calculateESF", gray,
+                        new Point2f(balls[1].x, balls[1].y), new Point2f(balls[1].x + balls[1].w, balls[1].y - balls[1].h))));
                 }
             }
         }
