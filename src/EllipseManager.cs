@@ -162,7 +162,7 @@ namespace AnalyzePhantom
 
         public static void dbg_write(string fname, List<BallLine> lines)
         {
-            if (Form1.DEBUGMODE) return;
+            if (!Form1.DEBUGMODE) return;
 
             Scalar[] ss = new Scalar[] { Scalar.Red, Scalar.Orange, Scalar.Yellow, Scalar.LimeGreen, Scalar.LightBlue, Scalar.Blue, Scalar.Purple };
             Mat img = new Mat(self.img.Size(), MatType.CV_8UC3);
@@ -177,6 +177,7 @@ namespace AnalyzePhantom
                 if (++idx == 7) idx = 0;
             }
             Cv2.ImWrite(fname, img);
+            img.Dispose();
         }
 
         public Ellipse[,] MatchBall(int cols, bool is_right)
@@ -203,7 +204,7 @@ namespace AnalyzePhantom
                     c.row = i;
                 }
             }
-            if(!Form1.DEBUGMODE)
+            if(Form1.DEBUGMODE)
             {
                Mat img = new Mat(this.img.Size(), MatType.CV_8UC3);
                 this.img.CopyTo(img);
@@ -224,6 +225,7 @@ namespace AnalyzePhantom
                     if (++idx == 7) idx = 0;
                 }
                 Cv2.ImWrite(Form1.path + "_dbg_horizontal.png", img);
+                img.Dispose();
             }
 
             vl = new VerticalLine(ll);
@@ -272,6 +274,7 @@ namespace AnalyzePhantom
                     }
                     Cv2.ImWrite(Form1.path + "_dbg_vertical.png", img);
                 }
+                img.Dispose();
             }
 
             // for test...
@@ -339,7 +342,7 @@ namespace AnalyzePhantom
 
         bool IsInEllipse(int cx, int cy, int a, int b, int x, int y) // a : 장축길이, b : 단축길이
         {
-            return Square(x - cx) / Square(a) + Square(y - cy) / Square(b) < 1;
+            return (double)Square(x - cx) / Square(a) + (double)Square(y - cy) / Square(b) < 1;
         }
 
         bool IsOverlapped(int x, int y, int w, int h)

@@ -210,7 +210,6 @@ namespace AnalyzePhantom
         {
             int index = 0; //Point의 갯수
             Size size = img.Size();
-            double pixel_size = 0.15; // 픽셀 사이즈 (mm)
             double lsf_sampling_range = 1 / pixel_size; // Pixel_size 갯수 == 1/pixel_size
             int width = size.Width;
             int height = size.Height;
@@ -219,8 +218,8 @@ namespace AnalyzePhantom
             Point start = new Point(width / 3 + 5, height / 3 - 5);
             Point end = new Point((width / 3) + 30, (height / 3) - 5);
 
-            Console.WriteLine(" start x : " + start.X + " ,start y: " + start.Y + " , pixel value : " + img.At<byte>(start.X, start.Y));
-            Console.WriteLine(" end x : " + end.X + " , end y: " + end.Y + " , pixel value : " + img.At<byte>(end.X, end.Y));
+            Console.WriteLine(" start x : " + start.X + " ,start y: " + start.Y + " , pixel value : " + img.At<byte>(start.Y, start.X));
+            Console.WriteLine(" end x : " + end.X + " , end y: " + end.Y + " , pixel value : " + img.At<byte>(end.Y, end.X));
             double minval = 0.0, maxval = 0.0;
             OpenCvSharp.Cv2.MinMaxLoc(img, out minval, out maxval);
 
@@ -268,7 +267,7 @@ namespace AnalyzePhantom
 
                 for (index = 0; index < 512; index++)
                 {
-                    spatial_frequency[index] = (index - 1) / lsf_sampling_range;
+                    spatial_frequency[index] = index / lsf_sampling_range;
                 }
                 double new_min_value = double.MaxValue;
                 var average = para.Average();
@@ -287,6 +286,9 @@ namespace AnalyzePhantom
                 Mat[] reIm = img2.Split();
                 OpenCvSharp.Cv2.Magnitude(reIm[0], reIm[1], img2); // 실수/허수 -> 크기
                 img2.GetArray(out para);  // Mat -> Array
+                img2.Dispose();
+                reIm[0].Dispose();
+                reIm[1].Dispose();
 
                 double new_max_value = double.MinValue;
                 for (index = 0; index < 256; index++)
@@ -320,6 +322,7 @@ namespace AnalyzePhantom
                 chart.Series[0].Points.Add(result[i]);
                 i++;
             }
+            iterator.Dispose();
         }
         /// <summary>
         /// ESF - 512x512 영상에서 WBP와 수직으로 회색값을 나열
@@ -656,6 +659,7 @@ namespace AnalyzePhantom
                 temp.Add(p.GetValue<byte>());
                 //픽셀값이 0에 가까우면 검은색 255에 가까우면 흰색
             }
+            iterator.Dispose();
 
             //5점 평균 필터 -> 노이즈에 강한 방법
             for (int i = 2; i < temp.Count() - 2; i++)
@@ -798,7 +802,7 @@ namespace AnalyzePhantom
             frequency = new List<double>();
             for (int i = 0; i < 512; i++)
             {
-                frequency.Add(Math.Round((i - 1) / LSF_SAMPLING_RANGE,3));
+                frequency.Add(Math.Round(i / LSF_SAMPLING_RANGE,3));
             }
             Complex[] y = new Complex[512];
             for (int i = 0; i < 512; i++)

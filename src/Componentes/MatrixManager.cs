@@ -357,6 +357,14 @@ namespace AnalyzePhantom
                 }
             }
 
+            //bottom 볼이 한쪽에 하나뿐이면 그 볼을, 하나도 없으면 top 볼 자신을 씀
+            if (zeroProbe == -1 && minPlusLowProbe == -1 && minMinusLowProbe == -1 && (minPlusHighProbe == -1 || minMinusHighProbe == -1))
+            {
+                if (minPlusHighProbe == -1 && minMinusHighProbe == -1)
+                    return type == 0 ? eMatrix[top_row, top].c : Matrix[top_row, top].MyPosition;
+                zeroProbe = Math.Max(minPlusHighProbe, minMinusHighProbe);
+            }
+
             if(zeroProbe != -1)
             {
                 if (type == 0)
@@ -515,7 +523,7 @@ namespace AnalyzePhantom
                     
                     Cv2.Line(blueprint, start, end, Scalar.IndianRed, 2, LineTypes.Link8, 0);
 
-                    if (i == 0)
+                    if (i == Array.FindIndex(TbIndex, t => t != -1))
                     {
                         fslope = slope;
                         fintercept = intercept;

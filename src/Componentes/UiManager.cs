@@ -32,6 +32,7 @@ namespace AnalyzePhantom
                 result[1] = Path.GetFileName(ofd.FileName);
                 result[2] = Path.GetExtension(ofd.FileName).ToLower();
             }
+            ofd.Dispose();
             return result;
         }
 

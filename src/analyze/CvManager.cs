@@ -18,6 +18,7 @@ namespace AnalyzePhantom.analyze
             // 볼(흰색) = 주변 평균보다 충분히 밝은 곳 (배경 밝기가 고르지 않아도 되도록 지역 평균 사용)
             Mat binary = new Mat();
             Cv2.AdaptiveThreshold(gray, binary, 255, AdaptiveThresholdTypes.MeanC, ThresholdTypes.Binary, 51, -30);
+            gray.Dispose();
 
             CircleSegment[] candidates = Cv2.HoughCircles(binary, HoughModes.Gradient, 1, 6, 100, 6, 3, 20);
 
@@ -43,6 +44,7 @@ namespace AnalyzePhantom.analyze
                 }
                 if (!found) circles.Add(e);
             }
+            binary.Dispose();
             em = new EllipseManager(circles, img);
         }
 

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using OpenCvSharp;
@@ -27,8 +28,10 @@ namespace AnalyzePhantom.Tests
         [Fact]
         public void SingleImageAnalysisFillsFocalListsPicturesAndMtfTable()
         {
+            File.Delete(Form1.path + "_dbg_horizontal.png");
             using (Form1 form = Analysed(out Point[,] centres))
             {
+                Assert.False(File.Exists(Form1.path + "_dbg_horizontal.png")); // 디버그 영상은 DEBUGMODE에서만
                 Assert.Equal(new[] { "phantom.png" }, Items(form, "panel_focal_original_listBox"));
                 Assert.Equal(new[] { "result_phantom.png" }, Items(form, "panel_focal_result_listBox"));
                 Assert.Equal(centres[13, 33], form.matrixForAuto[13, 33].c);

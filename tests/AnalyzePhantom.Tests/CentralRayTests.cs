@@ -35,6 +35,35 @@ namespace AnalyzePhantom.Tests
             AssertOnLine(250, B0, B2); // 양쪽에 bottom: 왼쪽과 오른쪽의 가장 가까운 볼 사이
             AssertOnLine(50, B1, B0);  // 모두 오른쪽: 가장 가까운 볼과 그다음
             AssertOnLine(350, B2, B0); // 모두 왼쪽
+
+            // bottom이 한쪽에 하나뿐이면 그 볼, 하나도 없으면 top 볼 자신
+            Ellipse[,] one = new Ellipse[23, 38];
+            one[0, 0] = new Ellipse(B0.X, 100, 10, 10);
+            one[5, 0] = new Ellipse(B0.X, B0.Y, 10, 10);
+            mm.findTbBb(one);
+            foreach (int topX in new[] { 350, 50 })
+            {
+                one[0, 3] = new Ellipse(topX, 100, 10, 10);
+                Assert.Equal(B0, mm.findBottomPositionOnOriginal(0, 3, one, 0));
+            }
+            one[5, 0] = null;
+            mm.findTbBb(one);
+            Assert.Equal(one[0, 3].c, mm.findBottomPositionOnOriginal(0, 3, one, 0));
+        }
+
+        [Fact]
+        public void LongRaysAddOneRotationCentrePerPairOfNeighbouringRaysWhenColumn0IsEmpty()
+        {
+            Ellipse[,] eMatrix = new Ellipse[23, 38];
+            for (int j = 1; j <= 3; j++)
+            {
+                eMatrix[0, j] = new Ellipse(100 * j, 100, 10, 10);
+                eMatrix[5, j] = new Ellipse(100 * j, 500, 10, 10);
+            }
+            MatrixManager mm = new MatrixManager();
+            mm.findTbBb(eMatrix);
+            mm.drawCentralRayLongBlueprint(new Mat(1000, 1000, MatType.CV_8UC3), eMatrix);
+            Assert.Equal(2, mm.rotCenter.Count);
         }
     }
 }
