@@ -261,10 +261,14 @@ namespace AnalyzePhantom
             Bitmap bitmap = new Bitmap(panelSize.Width, panelSize.Height);
             Graphics G = Graphics.FromImage(bitmap);
             G.CopyFromScreen(this.Location.X, this.Location.Y, 0, 0, panelSize);
+            G.Dispose();
             // save picture
 
             if (analyzingObject == null)
+            {
+                bitmap.Dispose();
                 return;
+            }
 
             string directory;
             if (selectedType == 0)
@@ -275,6 +279,7 @@ namespace AnalyzePhantom
             string fileName = resultPath[1];
 
             bitmap.Save(directory + "\\" + fileName + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+            bitmap.Dispose();
 
         }
 

@@ -48,7 +48,9 @@ namespace AnalyzePhantom
             {
                 canvasMat = mm.drawBottomCircleOnOriginal(canvasMat, smForAuto.eMatrix);
             }
+            pictureBox_centralray1.Image?.Dispose();
             pictureBox_centralray1.Image = canvasMat.ToBitmap();
+            canvasMat.Dispose();
         }
         private void central_ray_radioButton1_CheckedChanged(object sender, EventArgs e)
         {
@@ -100,7 +102,9 @@ namespace AnalyzePhantom
             {
                 canvasMat = mm.drawBottomCircleOnBlueprint(canvasMat, smForAuto.eMatrix);
             }
+            pictureBox_centralray2.Image?.Dispose();
             pictureBox_centralray2.Image = canvasMat.ToBitmap();
+            canvasMat.Dispose();
         }
 
     }

@@ -507,6 +507,7 @@ namespace AnalyzePhantom
                 }
             }
             
+            focal_layer_pictureBox1.Image?.Dispose();
             focal_layer_pictureBox1.Image = BitmapConverter.ToBitmap(originalDraw);
         }
 
@@ -567,6 +568,7 @@ namespace AnalyzePhantom
             }
 
 
+            focal_layer_pictureBox2.Image?.Dispose();
             focal_layer_pictureBox2.Image = BitmapConverter.ToBitmap(blueprintDraw);
         }
 
@@ -633,7 +635,9 @@ namespace AnalyzePhantom
 
             Mat tpic = analyzingObject.Clone();
             Cv2.Ellipse(tpic, ball.c, new Size(ball.w * 0.5, ball.h * 0.5), 0, 0, 360, Scalar.Red, 3);
+            pictureBox_mtf1.Image?.Dispose();
             pictureBox_mtf1.Image = BitmapConverter.ToBitmap(tpic);
+            tpic.Dispose();
             drawMTFChart();
         }
 
@@ -717,7 +721,9 @@ namespace AnalyzePhantom
                         Cv2.Ellipse(tpic, e.c, new Size(e.w * 0.5, e.h * 0.5), 0, 0, 360, Scalar.Red, 3);
                     }
                 }
+                pictureBox_mtf1.Image?.Dispose();
                 pictureBox_mtf1.Image = BitmapConverter.ToBitmap( tpic);
+                tpic.Dispose();
                 label_mtf_value.Text = " ";
                 comboBox_mtf_select.Enabled = false;
             }

@@ -69,6 +69,7 @@ namespace AnalyzePhantom
             }
             chart_velocity1.Series["Series1"].IsVisibleInLegend = false;
             pictureBox_imagegain1.Image = canvasMat.ToBitmap();
+            canvasMat.Dispose();
         }
     }
 }

@@ -254,6 +254,7 @@ namespace AnalyzePhantom
             {
                 if (fileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
+                    focal_layer_pictureBox1.Image?.Dispose();
                     focal_layer_pictureBox1.Image = Image.FromFile(fileDialog.FileName);
                 }
             }
@@ -299,7 +300,7 @@ namespace AnalyzePhantom
             float ratio = (ratioX > ratioY) ? ratioY : ratioX;
 
             Font currentFont = label.Font;
-            return new Font(currentFont.Name, currentFont.SizeInPoints * ratio - 1);
+            return new Font(currentFont.Name, Math.Max(currentFont.SizeInPoints * ratio - 1, 1));
         }
 
     }

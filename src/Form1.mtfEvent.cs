@@ -155,9 +155,10 @@ namespace AnalyzePhantom
                     int crop_width = 0;
                     int crop_height = 0;
                     int is_fit = 0;
-                    Bitmap img = new Bitmap(pictureBox_mtf1.Image, pictureBox_mtf1.Width, pictureBox_mtf1.Height);
-                    Graphics grap = Graphics.FromImage(new System.Drawing.Bitmap(mtfRect.Width, mtfRect.Height));
-                    grap.DrawImage(img, 0, 0);
+                    using (Bitmap img = new Bitmap(pictureBox_mtf1.Image, pictureBox_mtf1.Width, pictureBox_mtf1.Height))
+                    using (Bitmap canvas = new System.Drawing.Bitmap(mtfRect.Width, mtfRect.Height))
+                    using (Graphics grap = Graphics.FromImage(canvas))
+                        grap.DrawImage(img, 0, 0);
 
                     int_width = pictureBox_mtf1.Image.Width;//원본이미지 width
                     int_height = pictureBox_mtf1.Image.Height;//원본이미지 height
@@ -210,9 +211,9 @@ namespace AnalyzePhantom
                             width = (int)(cropbmp.Width * (mtfRect.Width) / (double)crop_width);
                             height = (int)(cropbmp.Height * (mtfRect.Height) / (double)pictureBox_mtf1.Height);
                         }
-                        cropbmp = cropbmp.Clone(new Rectangle(start_point.X, start_point.Y,
+                        pictureBox_mtf2.Image?.Dispose();
+                        pictureBox_mtf2.Image = cropbmp.Clone(new Rectangle(start_point.X, start_point.Y,
                                width, height), System.Drawing.Imaging.PixelFormat.Undefined);
-                        pictureBox_mtf2.Image = cropbmp;
                         label_mtf1.Text = "";
                     }
                     catch (System.OutOfMemoryException)
@@ -221,6 +222,10 @@ namespace AnalyzePhantom
                         label_mtf1.Text = "원본 이미지를 벗어나지 않게 선택해주세요";
                         System.Console.WriteLine("MTF 이미지 확대 : 메모리부족 예외발생");
                         return;
+                    }
+                    finally
+                    {
+                        cropbmp.Dispose();
                     }
 
                 }
@@ -368,7 +373,9 @@ namespace AnalyzePhantom
                         }
                     }
                 }
+                pictureBox_mtf1.Image?.Dispose();
                 pictureBox_mtf1.Image = mtfMat.ToBitmap();
+                mtfMat.Dispose();
             }
         }
 

@@ -30,14 +30,23 @@ namespace AnalyzePhantom
         }
         private void resetPictureBox()
         {
+            focal_layer_pictureBox1.Image?.Dispose();
             focal_layer_pictureBox1.Image = null;
+            focal_layer_pictureBox2.Image?.Dispose();
             focal_layer_pictureBox2.Image = null;
+            pictureBox_mtf1.Image?.Dispose();
             pictureBox_mtf1.Image = null;
+            pictureBox_mtf2.Image?.Dispose();
             pictureBox_mtf2.Image = null;
+            pictureBox_centralray1.Image?.Dispose();
             pictureBox_centralray1.Image = null;
+            pictureBox_centralray2.Image?.Dispose();
             pictureBox_centralray2.Image = null;
+            pictureBox_imagegain1.Image?.Dispose();
             pictureBox_imagegain1.Image = null;
+            info_pictureBox1.Image?.Dispose();
             info_pictureBox1.Image = null;
+            info_pictureBox2.Image?.Dispose();
             info_pictureBox2.Image = null;
         }
         private void decideAnalyzeType(int select)
@@ -87,6 +96,7 @@ namespace AnalyzePhantom
                         List<string> temp = new List<string>();
                         if (!Path.GetFileName(fi.FullName).Contains("Auto"))
                         {
+                            if (!Cv2.HaveImageReader(fi.FullName)) continue; //영상이 아닌 파일 (메모, 썸네일 캐시 등)
                             temp.Add(fi.FullName);
                             temp.Add(Path.GetFileName(fi.FullName));
                             temp.Add(fi.Extension);

@@ -255,6 +255,7 @@ namespace AnalyzePhantom
             {
                 case 1:
                     Cv2.Ellipse(modify, tmp.c, new OpenCvSharp.Size(tmp.w * 0.5, tmp.h * 0.5), 0, 0, 360, Scalar.Red, 3);
+                    pictureBox1.Image?.Dispose();
                     pictureBox1.Image = BitmapConverter.ToBitmap(modify);
                     break;
                 case 2:
@@ -263,9 +264,11 @@ namespace AnalyzePhantom
                     {
                         Cv2.Ellipse(modify, item.c, new OpenCvSharp.Size(item.w * 0.5, item.h * 0.5), 0, 0, 360, Scalar.Red, 3);
                     }
+                    pictureBox1.Image?.Dispose();
                     pictureBox1.Image = BitmapConverter.ToBitmap(modify);
                     break;
             }
+            modify.Dispose();
         }
 
         private void handle_blueprint_point(CirclePosition selectCircle, bool left_button) //해당 도면볼 return
@@ -488,11 +491,11 @@ namespace AnalyzePhantom
         {
             switch (originalMode)
             {
-                case 1: //single
-                    if (this.current_single.row == -1 || this.current_single.col == -1)
-                        break;
-                    if (resultMatrix[current_single.row, current_single.col] != null)
-                        resultMatrix[current_single.row, current_single.col] = null;
+                case 1: //single (한 원본볼이 여러 도면볼에 매칭되어 있을 수 있음)
+                    for (int r = 0; r < 23; r++)
+                        for (int c = 0; c < 38; c++)
+                            if (resultMatrix[r, c] != null && resultMatrix[r, c].Equals(current_single))
+                                resultMatrix[r, c] = null;
                     break;
                 default: //list
                     for (int i = 0; i < bound; i++)
@@ -771,19 +774,15 @@ namespace AnalyzePhantom
                     if (current_single != null)
                     {
                         Ellipse tmp = null;
-                        foreach (var e2 in resultMatrix)
-                        {
-                            if (e2 != null && e2.Equals(current_single))
-                            {
-                                tmp = e2;
-                                break;
-                            }
-                        }
+                        for (int r = 0; r < 23; r++)
+                            for (int c = 0; c < 38; c++)
+                                if (resultMatrix[r, c] != null && resultMatrix[r, c].Equals(current_single))
+                                {
+                                    tmp = resultMatrix[r, c];
+                                    resultMatrix[r, c] = null; //다중매칭된 자리 모두
+                                }
                         if (tmp != null)
-                        {
-                            resultMatrix[tmp.row, tmp.col] = null;
                             current_single = null;
-                        }
                     }
                     break;
                 case 2:

@@ -37,6 +37,13 @@ namespace AnalyzePhantom.Tests
             Raise(c, on, new MouseEventArgs(button, 1, p.X, p.Y, 0));
         }
 
+        // 해제된 Image는 크기를 물으면 ArgumentException
+        public static bool Disposed(System.Drawing.Image image)
+        {
+            try { return image.Width < 0; }
+            catch (ArgumentException) { return true; }
+        }
+
         // Zoom 모드 PictureBox에서 영상 픽셀 (x, y)가 보이는 자리
         public static System.Drawing.Point At(PictureBox box, int x, int y)
         {

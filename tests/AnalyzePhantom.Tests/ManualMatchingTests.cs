@@ -37,7 +37,9 @@ namespace AnalyzePhantom.Tests
 
                 ClickBall(blueprint, f4.mm.Matrix[12, 20].MyPosition);
                 Click(f4, "button_save");
+                System.Drawing.Image gain = Get<PictureBox>(form, "pictureBox_imagegain1").Image;
                 Click(f4, "button_end");
+                Assert.True(Disposed(gain)); // 다시 분석하며 바뀐 그림은 해제
 
                 Assert.True(f4.IsDisposed);
                 Assert.Null(form.matrixForAuto[11, 18]);
@@ -75,6 +77,17 @@ namespace AnalyzePhantom.Tests
                 foreach (var c in picked) ClickBall(blueprint, c.MyPosition);
                 ClickBall(blueprint, f4.mm.Matrix[14, 25].MyPosition, MouseButtons.Right);
                 Assert.Equal(picked, Get<List<CirclePosition>>(f4, "current_blueprint_balls"));
+
+                // 원본볼 하나를 도면볼 둘에 저장한 뒤 그 원본볼의 매칭을 지우면 두 자리 모두 빔
+                ClickBall(original, centres[11, 18]);
+                Answer(DialogResult.OK);
+                Click(f4, "button_save");
+                Assert.True(matrix[12, 20] == ball && matrix[12, 21] == ball);
+                System.Drawing.Image shown = original.Image;
+                ClickBall(original, centres[11, 18]);
+                Assert.True(Disposed(shown));
+                Click(f4, "button_delete");
+                Assert.True(matrix[12, 20] == null && matrix[12, 21] == null);
 
                 // 자유선: 끝점을 옮기면 새 끝점 사이의 볼 모두
                 Get<RadioButton>(f4, "radioButton_freeline").Checked = true;

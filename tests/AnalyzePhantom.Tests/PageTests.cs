@@ -105,8 +105,10 @@ namespace AnalyzePhantom.Tests
                 byte[] plain = Bytes(form.original[1].ToBitmap());
                 Assert.Equal(plain, Bytes(original.Image));
 
+                Image selected = original.Image;
                 Get<CheckBox>(form, "focal_layer_checkBox1").Checked = true;
                 Assert.NotEqual(plain, Bytes(original.Image));
+                Assert.True(Disposed(selected));
                 Get<CheckBox>(form, "focal_layer_checkBox1").Checked = false;
                 Assert.Equal(plain, Bytes(original.Image));
 
@@ -161,7 +163,9 @@ namespace AnalyzePhantom.Tests
                 foreach (var (radio, row, col, name) in balls)
                 {
                     for (int i = 0; i < 3; i++) charts[i].Series[series[i]].Points.Clear();
+                    Image before = picture.Image;
                     Get<RadioButton>(form, radio).Checked = true;
+                    Assert.True(Disposed(before), radio);
                     Assert.True(RedAt(picture, form.matrixForAuto[row, col]), radio);
                     for (int i = 0; i < 3; i++) Assert.NotEmpty(charts[i].Series[series[i]].Points);
                     // 결과 페이지의 MTF 표와 같은 값
@@ -172,6 +176,11 @@ namespace AnalyzePhantom.Tests
                         Assert.StartsWith("(4방향): " + Get<Label>(form, name + mtf[k] + "l").Text + " ,", value.Text);
                     }
                 }
+
+                // 가우시안 LSF (sigma 3 px = 0.45 mm)의 파워 스펙트럼은 sqrt(ln 2) / (2 pi sigma)에서 0.5: 그 bin의 주파수 (반 bin 안)
+                var lsf = Enumerable.Range(0, 61).Select(i => Math.Exp(-(i - 30) * (i - 30) / 18.0)).ToList();
+                double f50 = ((List<double>)Call(Get<object>(form, "mtfm"), "calculateMTF", lsf))[0];
+                Assert.InRange(f50 - Math.Sqrt(Math.Log(2)) / (2 * Math.PI * 0.45), -0.0066, 0.0066);
 
                 string[] types = { "radioButton_esf", "radioButton_lsf", "radioButton_mtf" };
                 for (int t = 0; t < 3; t++)
@@ -190,10 +199,13 @@ namespace AnalyzePhantom.Tests
                 Ellipse[] matched = form.matrixForAuto.Cast<Ellipse>().Where(e => e != null).OrderBy(e => whole[e.row, e.col]).ToArray();
                 Ellipse low = matched[matched.Length / 4], high = matched[matched.Length * 3 / 4];
                 Assert.True(whole[low.row, low.col] < whole[high.row, high.col]);
+                Image[] shown = { picture.Image, null };
                 Get<RadioButton>(form, "radioButton_ball6").Checked = true;
+                shown[1] = picture.Image;
                 TextBox bound = Get<TextBox>(form, "textBox_mtf_value");
                 bound.Text = ((whole[low.row, low.col] + whole[high.row, high.col]) / 2).ToString();
                 Raise(bound, "OnKeyDown", new KeyEventArgs(Keys.Return));
+                Assert.True(Disposed(shown[0]) && Disposed(shown[1]));
                 Assert.True(RedAt(picture, high));
                 Assert.False(RedAt(picture, low));
 
@@ -285,11 +297,13 @@ namespace AnalyzePhantom.Tests
                 {
                     PictureBox picture = Get<PictureBox>(form, box);
                     Image before = picture.Image;
+                    byte[] shown = Bytes(before);
                     ButtonBase b = Get<ButtonBase>(form, control);
                     if (b is CheckBox check) check.Checked = !check.Checked;
                     else ((RadioButton)b).Checked = true;
                     Assert.NotSame(before, picture.Image);
-                    Assert.NotEqual(Bytes(before), Bytes(picture.Image));
+                    Assert.NotEqual(shown, Bytes(picture.Image));
+                    Assert.True(Disposed(before), control); // 바뀐 그림은 해제
                 }
             }
         }
