@@ -774,15 +774,19 @@ namespace AnalyzePhantom
                     if (current_single != null)
                     {
                         Ellipse tmp = null;
-                        for (int r = 0; r < 23; r++)
-                            for (int c = 0; c < 38; c++)
-                                if (resultMatrix[r, c] != null && resultMatrix[r, c].Equals(current_single))
-                                {
-                                    tmp = resultMatrix[r, c];
-                                    resultMatrix[r, c] = null; //다중매칭된 자리 모두
-                                }
+                        foreach (var e2 in resultMatrix)
+                        {
+                            if (e2 != null && e2.Equals(current_single))
+                            {
+                                tmp = e2;
+                                break;
+                            }
+                        }
                         if (tmp != null)
+                        {
+                            check_before_new_save(1); //다중매칭된 자리 모두
                             current_single = null;
+                        }
                     }
                     break;
                 case 2:
